@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks an object the splitting tools keep whole.
+/// </summary>
+public class DontSplitMe : MonoBehaviour
+{
+}

@@ -1,0 +1,63 @@
+namespace UnityEngine.UI.Async
+{
+    public class AssetBundleKey
+    {
+        private string assetBundleName;
+        private string assetName;
+        private int delateFrameCount;
+
+        public string AssetBundleName
+        {
+            get { return assetBundleName; }
+            set { assetBundleName = value; }
+        }
+
+        public string AssetName
+        {
+            get { return assetName; }
+            set { assetName = value; }
+        }
+
+        public int DelateFrameCount
+        {
+            get { return delateFrameCount; }
+            set { delateFrameCount = value; }
+        }
+
+        /// <summary>
+        /// Two keys are equal when bundle and asset names match; DelateFrameCount is ignored. Null
+        /// operands throw.
+        /// </summary>
+        public static bool operator ==(AssetBundleKey k1, AssetBundleKey k2)
+        {
+            if (k1.AssetBundleName == k2.AssetBundleName && k1.AssetName == k2.AssetName)
+                return true;
+            else
+                return false;
+        }
+
+        public static bool operator !=(AssetBundleKey k1, AssetBundleKey k2)
+        {
+            if (k1.AssetBundleName != k2.AssetBundleName || k1.AssetName != k2.AssetName)
+                return true;
+            else
+                return false;
+        }
+
+        public override bool Equals(object other)
+        {
+            if (other is AssetBundleKey)
+                return this == (AssetBundleKey)other;
+            return false;
+        }
+
+        /// <summary>
+        /// The hash is the default reference hash, so equal keys can hash differently and are not
+        /// found as dictionary keys.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+    }
+}
