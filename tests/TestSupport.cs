@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts from an empty scene with the frame clock at zero, and can read what was
+/// logged.
+/// </summary>
+public abstract class EngineTest : IDisposable
+{
+    protected readonly List<string> Logs = new List<string>();
+    readonly Application.LogCallback _onLog;
+
+    protected EngineTest()
+    {
+        Host.Reset();
+        _onLog = (condition, stack, type) => Logs.Add(type + ": " + condition);
+        Application.logMessageReceived += _onLog;
+    }
+
+    public virtual void Dispose()
+    {
+        Application.logMessageReceived -= _onLog;
+        Host.Reset();
+    }
+
+    protected static GameObject MainCamera()
+    {
+        GameObject cam = new GameObject("Main Camera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        return cam;
+    }
+}
