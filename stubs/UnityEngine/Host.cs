@@ -68,6 +68,7 @@ namespace UnityEngine
             RunInvokes();
             RunCoroutines(false);
             CallAll("LateUpdate");
+            UI.CanvasUpdateRegistry.PerformUpdate();
             Render();
             RunCoroutines(true);
             RunDestroyQueue();
