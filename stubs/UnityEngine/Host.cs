@@ -155,6 +155,9 @@ namespace UnityEngine
             if (c.gameObject.activeInHierarchy) Activate(mb);
         }
 
+        /// <summary>Puts a cloned behaviour in the loop; it wakes when its object is activated.</summary>
+        internal static void Track(MonoBehaviour mb) { s_Behaviours.Add(mb); }
+
         static void Activate(MonoBehaviour mb)
         {
             if (!mb.m_Awoken)
