@@ -37,6 +37,9 @@ namespace UnityEngine
         public static void SetGlobalTexture(string name, Texture value) { s_Globals[PropertyToID(name)] = value; }
         public static float GetGlobalFloat(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is float f ? f : 0f; }
         public static Vector4 GetGlobalVector(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is Vector4 f ? f : Vector4.zero; }
+        public static Color GetGlobalColor(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is Color f ? f : new Color(); }
+        public static void SetGlobalMatrix(string name, Matrix4x4 value) { s_Globals[PropertyToID(name)] = value; }
+        public static Matrix4x4 GetGlobalMatrix(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is Matrix4x4 f ? f : Matrix4x4.identity; }
         public static void EnableKeyword(string keyword) { s_Globals[PropertyToID("#" + keyword)] = true; }
         public static void DisableKeyword(string keyword) { s_Globals.Remove(PropertyToID("#" + keyword)); }
         public static bool IsKeywordEnabled(string keyword) { return s_Globals.ContainsKey(PropertyToID("#" + keyword)); }
@@ -59,6 +62,8 @@ namespace UnityEngine
         public void SetVector(int id, Vector4 value) { m_Values[id] = value; }
         public void SetTexture(string name, Texture value) { m_Values[Shader.PropertyToID(name)] = value; }
         public void SetTexture(int id, Texture value) { m_Values[id] = value; }
+        public void SetMatrix(string name, Matrix4x4 value) { m_Values[Shader.PropertyToID(name)] = value; }
+        public Matrix4x4 GetMatrix(string name) { return Get<Matrix4x4>(Shader.PropertyToID(name)); }
         public float GetFloat(string name) { return Get<float>(Shader.PropertyToID(name)); }
         public float GetFloat(int id) { return Get<float>(id); }
         public int GetInt(string name) { return (int)GetFloat(name); }
@@ -128,6 +133,8 @@ namespace UnityEngine
         public void SetVector(int id, Vector4 value) { m_Store.SetVector(id, value); }
         public void SetTexture(string name, Texture value) { m_Store.SetTexture(name, value); }
         public void SetTexture(int id, Texture value) { m_Store.SetTexture(id, value); }
+        public void SetMatrix(string name, Matrix4x4 value) { m_Store.SetMatrix(name, value); }
+        public Matrix4x4 GetMatrix(string name) { return m_Store.GetMatrix(name); }
         public float GetFloat(string name) { return m_Store.GetFloat(name); }
         public float GetFloat(int id) { return m_Store.GetFloat(id); }
         public int GetInt(string name) { return m_Store.GetInt(name); }
@@ -381,7 +388,7 @@ namespace UnityEngine
         }
     }
 
-    public class ParticleSystem : Component
+    public partial class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
         public bool isStopped { get { return !isPlaying; } }
@@ -397,6 +404,9 @@ namespace UnityEngine
         public float startSize { get; set; } = 1f;
         public Color startColor { get; set; } = Color.white;
         public bool playOnAwake { get; set; } = true;
+        public MainModule main { get { return new MainModule(this); } }
+        internal ParticleSystemSimulationSpace m_SimulationSpace;
+        internal Transform m_CustomSimulationSpace;
         public void Play() { Play(true); }
         public void Play(bool withChildren) { isPlaying = true; isPaused = false; }
         public void Stop() { Stop(true); }
