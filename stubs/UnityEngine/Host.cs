@@ -205,11 +205,11 @@ namespace UnityEngine
             }
         }
 
-        static void Collect(GameObject go, List<Component> comps)
+        static void Collect(GameObject go, List<Component> comps, bool root = true)
         {
-            if (!go.activeSelf) return;
+            if (!root && !go.activeSelf) return;
             comps.AddRange(go.m_Components);
-            foreach (Transform t in go.transform.m_Children.ToArray()) Collect(t.gameObject, comps);
+            foreach (Transform t in go.transform.m_Children.ToArray()) Collect(t.gameObject, comps, false);
         }
 
         internal static void OnMonoBehaviourDestroyed(MonoBehaviour mb)

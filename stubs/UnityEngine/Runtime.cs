@@ -344,7 +344,7 @@ namespace UnityEngine
     /// </summary>
     public static class AssetLoader
     {
-        public static readonly List<Func<string, Type, Object>> Creators = new List<Func<string, Type, Object>>();
+        public static readonly List<Func<string, Type, Object>> Creators = new List<Func<string, Type, Object>> { AssetFiles.Create };
 
         public static Object Create(string file, Type type)
         {

@@ -1,0 +1,12 @@
+using SimpleFramework.Manager;
+
+namespace SimpleFramework {
+    /// <summary>
+    /// Hands the scripts the running managers.
+    /// </summary>
+    public static class LuaHelper {
+        public static ResourceManager GetResManager() {
+            return AppFacade.Instance.GetManager<ResourceManager>("ResourceManager");
+        }
+    }
+}

@@ -1,0 +1,225 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using SimpleFramework;
+using SimpleFramework.Manager;
+using TL_SceneLoadSystem;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using UnityEngine.UI.Async;
+using Xunit;
+
+/// <summary>Resource-side tests: a temp data folder (persistent/ holds bundles, Resources/ the loose assets) and the managers.</summary>
+public abstract class DataFolderTest : EngineTest
+{
+    protected readonly string Root = Path.Combine(Path.GetTempPath(), "restest_" + Guid.NewGuid().ToString("N"));
+    protected ResourceManager Res;
+
+    protected DataFolderTest()
+    {
+        Application.persistentDataPath = Path.Combine(Root, "persistent");
+        Resources.RootPath = Path.Combine(Root, "Resources");
+        Write("Resources/DefaultSprite.png", ImageSize.BlankPng(2, 2));
+        GameObject mgr = new GameObject("mgr");
+        Res = mgr.AddComponent<ResourceManager>();
+        AppFacade.Instance.AddManager("ResourceManager", Res);
+    }
+
+    protected void Write(string relPath, object content)
+    {
+        string path = Path.Combine(Root, relPath);
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        if (content is byte[] b) File.WriteAllBytes(path, b); else File.WriteAllText(path, (string)content);
+    }
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        Directory.Delete(Root, true);
+    }
+}
+
+public class ResourceManagerTests : DataFolderTest
+{
+    [Fact]
+    public void CopiesHoldTheCachedAssetAndTheLastOneDestroyedUnloadsTheBundle()
+    {
+        Write("persistent/models/hero/hero.prefab", "MeshRenderer\n");
+        GameObject a = null, b = null;
+        Res.LoadAssetObjectEx("models/hero", "hero", go => a = go);
+        Res.LoadAssetObjectEx("models/hero", "hero", go => b = go);
+        Host.RunFrames(3);
+        Assert.NotNull(a.GetComponent<MeshRenderer>());
+        Assert.NotSame(a, b);
+        Assert.Equal("models/hero/hero", a.GetComponent<ABAsset>()._assetKey);
+        string error;
+        Object.Destroy(a);
+        Host.RunFrames(1);
+        Assert.NotNull(ResourceManager.GetLoadedAssetBundle("models/hero", out error));
+        Object.Destroy(b);
+        Host.RunFrames(1);
+        Assert.Null(ResourceManager.GetLoadedAssetBundle("models/hero", out error));
+    }
+
+    [Fact]
+    public void AMissingBundleOrAssetIsLoggedAndNotCalledBack()
+    {
+        Write("persistent/models/hero/hero.prefab", "");
+        int calls = 0;
+        Res.LoadAssetObjectEx("models/none", "x", go => calls++);
+        Res.LoadAssetObjectEx("models/hero", "villain", go => calls++);
+        Host.RunFrames(3);
+        Assert.Equal(0, calls);
+        Assert.Contains("Error: Failed to load asset bundle models/none", Logs);
+        Assert.Contains("Error: No asset villain in bundle models/hero", Logs);
+        string error;
+        Assert.Null(ResourceManager.GetLoadedAssetBundle("models/none", out error));
+        Assert.Equal("Failed to load asset bundle models/none", error);
+    }
+}
+
+public class AsyncSpriteTests : DataFolderTest
+{
+    AsyncImage NewImage()
+    {
+        return new GameObject("img", typeof(RectTransform)).AddComponent<AsyncImage>();
+    }
+
+    string LoadedIconBundle(string bundle)
+    {
+        new GameObject("async").AddComponent<AsyncManager>();
+        Write("persistent/uires/" + bundle + "/" + bundle + ".prefab", "DependentResource\nDependentResource.sprites: " + bundle + "_1, " + bundle + "_2\n");
+        Write("persistent/uires/" + bundle + "/" + bundle + "_1.png", ImageSize.BlankPng(32, 16));
+        return "uires/" + bundle;
+    }
+
+    [Fact]
+    public void ASpriteIdLoadsItsBundleAndTheBundleIsFreed300FramesAfterTheLastCount()
+    {
+        string bundle = LoadedIconBundle("icon");
+        AsyncImage img = NewImage();
+        img.spriteId = "icon_1";
+        Assert.Same(AsyncSprite.DefaultSprite, img.sprite);
+        Assert.False(img.IsSpriteLoaded());
+        Host.RunFrames(4);
+        Assert.True(img.IsSpriteLoaded());
+        Assert.Equal("icon_1", img.sprite.name);
+        Assert.Equal(32, img.sprite.texture.width);
+
+        AsyncImage img2 = NewImage();
+        img2.spriteId = "icon_2";
+        Assert.Equal("icon_2", img2.sprite.name);
+        Assert.Equal(1, img2.sprite.texture.width);
+
+        string error;
+        Object.Destroy(img.gameObject);
+        img2.gameObject.SetActive(false);
+        Host.RunFrames(290);
+        Assert.NotNull(ResourceManager.GetLoadedAssetBundle(bundle, out error));
+        Host.RunFrames(80);
+        Assert.Null(ResourceManager.GetLoadedAssetBundle(bundle, out error));
+        Assert.Same(AsyncSprite.DefaultSprite, img2.sprite);
+        Assert.Equal(0, AsyncManager.UIAsyncManagerRoot.childCount);
+    }
+
+    [Fact]
+    public void CountingAgainBeforeTheDelayKeepsTheBundle()
+    {
+        string bundle = LoadedIconBundle("badge");
+        AsyncImage img = NewImage();
+        img.spriteId = "badge_1";
+        Host.RunFrames(4);
+        img.enabled = false;
+        Host.RunFrames(200);
+        img.enabled = true;
+        Host.RunFrames(400);
+        string error;
+        Assert.NotNull(ResourceManager.GetLoadedAssetBundle(bundle, out error));
+        Assert.Equal("badge_1", img.sprite.name);
+    }
+
+    /// <summary>Serves the PNG at /face.png and 404 for the rest, counting requests.</summary>
+    sealed class Server : IDisposable
+    {
+        public readonly string Url;
+        public int Hits;
+        readonly HttpListener _listener = new HttpListener();
+
+        public Server()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            _listener.Prefixes.Add(Url);
+            _listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext c = _listener.GetContext();
+                        Interlocked.Increment(ref Hits);
+                        byte[] body = c.Request.Url.AbsolutePath == "/face.png" ? ImageSize.BlankPng(20, 10) : new byte[0];
+                        c.Response.StatusCode = body.Length > 0 ? 200 : 404;
+                        c.Response.OutputStream.Write(body, 0, body.Length);
+                        c.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { _listener.Close(); }
+    }
+
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++) { Host.RunFrames(1); Thread.Sleep(5); }
+    }
+
+    [Fact]
+    public void AUrlSpriteIsDownloadedOnceCachedOnDiskAndReadBackFromTheCache()
+    {
+        new GameObject("async").AddComponent<AsyncManager>();
+        using (Server server = new Server())
+        {
+            string url = server.Url + "face.png";
+            AsyncImage img = NewImage();
+            img.LoadSpriteByUrl(url);
+            RunUntil(img.IsSpriteLoaded);
+            Assert.Equal(20, img.sprite.texture.width);
+            Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, AsyncManager.GetCachedWWWName(url) + ".png")));
+            AsyncImage again = NewImage();
+            again.LoadSpriteByUrl(url);
+            Assert.Equal(20, again.sprite.texture.width);
+
+            string cachedUrl = server.Url + "cached.png";
+            Write("persistent/" + AsyncManager.GetCachedWWWName(cachedUrl) + ".png", ImageSize.BlankPng(7, 5));
+            AsyncImage cached = NewImage();
+            cached.LoadSpriteByUrl(cachedUrl);
+            RunUntil(cached.IsSpriteLoaded);
+            Assert.Equal(7, cached.sprite.texture.width);
+            Assert.Equal(1, server.Hits);
+        }
+    }
+
+    [Fact]
+    public void AFailedDownloadShowsTheDefaultSpriteAndCountsAsLoaded()
+    {
+        new GameObject("async").AddComponent<AsyncManager>();
+        using (Server server = new Server())
+        {
+            AsyncImage img = NewImage();
+            img.LoadSpriteByUrl(server.Url + "missing.png");
+            RunUntil(img.IsSpriteLoaded);
+            Assert.True(img.IsSpriteLoaded());
+            Assert.Same(AsyncSprite.DefaultSprite, img.sprite);
+            Assert.Contains(Logs, l => l.StartsWith("Error: Url Download Error."));
+        }
+    }
+}
