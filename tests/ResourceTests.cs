@@ -223,3 +223,75 @@ public class AsyncSpriteTests : DataFolderTest
         }
     }
 }
+
+public class SceneStreamingTests : DataFolderTest
+{
+    void Piece(int x, int y, int n)
+    {
+        Write("Resources/Prefabs/ScenePrefabsV2/Town/level2/Cluster_" + x + "_" + y + "/" + n + ".prefab",
+            "MeshRenderer\nLightMapKeeper\nLightMapKeeper.lightMapIndex: " + (x * 10 + y) + "\n");
+    }
+
+    string Loaded(SceneLoadManager mgr)
+    {
+        string s = "";
+        foreach (Transform t in mgr.transform) s += t.GetComponent<MeshRenderer>().lightmapIndex + " ";
+        return s.Trim();
+    }
+
+    [Fact]
+    public void ClustersLoadNearestRingFirstAndAreReleasedOutOfRange()
+    {
+        Piece(2, 2, 1); Piece(2, 2, 2); Piece(1, 2, 1); Piece(2, 3, 1); Piece(3, 3, 1); Piece(0, 2, 1);
+        GameObject cam = MainCamera();
+        cam.transform.position = new Vector3(175f, 0f, 175f);
+        SceneLoadManager.GameRunning = true;
+        SceneLoadManager.SceneName = "Town";
+        SceneLoadManager mgr = new GameObject("level2").AddComponent<SceneLoadManager>();
+        mgr.maxXIndex = 4;
+        mgr.maxYIndex = 4;
+        mgr.validClustersX = new[] { 2, 1, 2, 3, 0 };
+        mgr.validClustersY = new[] { 2, 2, 3, 3, 2 };
+        mgr.validClusterChildCount = new[] { 2, 1, 1, 1, 1 };
+        Host.RunFrames(20);
+        Assert.Equal("22 22 12 23 33 2", Loaded(mgr));
+        Assert.Equal(100, SceneLoadManager.CurrClusterLoadStep);
+        Assert.False(mgr.IsWorking());
+
+        cam.transform.position = new Vector3(10f, 0f, 10f);
+        Host.RunFrames(5);
+        Assert.Equal("22 22 12 2", Loaded(mgr));
+        SceneLoadManager.SceneName = null;
+    }
+
+    [Fact]
+    public void APieceArrivingAfterItsClusterWasReleasedIsDropped()
+    {
+        Piece(1, 1, 1);
+        ClusterRuntime cluster = new ClusterRuntime(2, 1, 1, "root/", 2);
+        Assert.Equal("root/Cluster_1_1/1", cluster.BeginLoadOne());
+        cluster.ChangeToReleaseState();
+        cluster.OnLoadComplete(Resources.Load<GameObject>("Prefabs/ScenePrefabsV2/Town/level2/Cluster_1_1/1"));
+        Host.RunFrames(1);
+        Assert.Empty(Object.FindObjectsOfType<LightMapKeeper>());
+        Assert.Equal(ClusterRuntime.ClusterState.Released, cluster.state);
+        Assert.Equal("root/Cluster_1_1/1", cluster.BeginLoadOne());
+    }
+
+    [Fact]
+    public void WithScenesInBundlesTheLevel1PrefabOfTheSharedBundleIsShownOnceItIsIn()
+    {
+        AppConst.AllSceneInAB = true;
+        try
+        {
+            Write("persistent/allscene.assetbundle/Main_level1.prefab", "MeshRenderer\n");
+            SceneLoadManager mgr = new GameObject("level2").AddComponent<SceneLoadManager>();
+            mgr.validClustersX = mgr.validClustersY = mgr.validClusterChildCount = new int[0];
+            Host.RunFrames(3);
+            Assert.NotNull(GameObject.Find("Main_level1(Clone)"));
+            string error;
+            Assert.NotNull(ResourceManager.GetLoadedAssetBundle("allscene.assetbundle", out error));
+        }
+        finally { AppConst.AllSceneInAB = false; }
+    }
+}

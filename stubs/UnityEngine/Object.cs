@@ -467,6 +467,7 @@ namespace UnityEngine
                 cc.m_GameObject = go;
                 cc.ResetInstanceState();
                 go.m_Components.Add(cc);
+                Host.OnComponentAdded(cc);
                 map[c] = cc;
             }
             foreach (Transform child in m_Transform.m_Children) child.gameObject.CloneTree(map, go.m_Transform);

@@ -14,6 +14,8 @@ namespace SimpleFramework.Manager {
         void Awake() {
             DontDestroyOnLoad(gameObject);
             Debug.Log("GameManager boot, data path " + Application.dataPath);
+            AppFacade.Instance.AddManager("ResourceManager", gameObject.AddComponent<ResourceManager>());
+            gameObject.AddComponent<UnityEngine.UI.Async.AsyncManager>();
         }
     }
 }
