@@ -156,10 +156,17 @@ namespace UnityEngine
         public Ray ViewportPointToRay(Vector3 position) { return ScreenPointToRay(ViewportToScreenPoint(position)); }
     }
 
+    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, RGB565 = 4, ARGB4444 = 5, Default = 7 }
+
     /// <summary>A render target: holds its size; nothing is drawn into it.</summary>
     public class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
+        public RenderTextureFormat format { get; set; }
+        public bool autoGenerateMips { get; set; } = true;
+        public bool useMipMap { get; set; }
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public int depth { get; set; }
         public static RenderTexture active { get; set; }
         public bool Create() { return true; }

@@ -532,6 +532,7 @@ namespace UnityEngine
         readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
+        public AnimatorCullingMode cullingMode { get; set; }
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public string currentState { get; private set; }
         public void Play(string stateName) { currentState = stateName; }
@@ -552,4 +553,6 @@ namespace UnityEngine
     }
 
     public class RuntimeAnimatorController : Object { }
+
+    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
 }
