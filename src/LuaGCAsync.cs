@@ -23,6 +23,8 @@ public class LuaGCAsync : MonoBehaviour
         if (null == gcThread)
         {
             gcThread = new Thread(WorkThread);
+            // A background thread, so the process can end while the worker waits.
+            gcThread.IsBackground = true;
             gcThread.Start();
         }
     }

@@ -43,6 +43,7 @@ public partial class LuaScriptMgr
 
     static readonly Dictionary<IntPtr, LuaScriptMgr> states = new Dictionary<IntPtr, LuaScriptMgr>();
     static readonly Dictionary<LuaCSFunction, KeraLua.LuaFunction> guards = new Dictionary<LuaCSFunction, KeraLua.LuaFunction>();
+    const int LuaMinStack = 20;
     static readonly IntPtr ErrTag = new IntPtr(0x4c5545);
     static HashSet<string> namespaces;
 
@@ -191,7 +192,7 @@ public partial class LuaScriptMgr
         lua.NewTable();
         int i = 1;
         for (Type t = baseType; t != null; t = t.BaseType) { lua.PushString(Key(t)); lua.RawSetInteger(-2, i++); }
-        if (lua.PCall(7, 0, 0) != LuaStatus.OK) { string msg = lua.ToString(-1, false); lua.SetTop(top); throw new LuaScriptException(msg); }
+        if (lua.PCall(6, 0, 0) != LuaStatus.OK) { string msg = lua.ToString(-1, false); lua.SetTop(top); throw new LuaScriptException(msg); }
         mgr.registered.Add(Key(type));
         mgr.classOf.Clear();
     }
@@ -248,7 +249,7 @@ public partial class LuaScriptMgr
             {
                 g = (IntPtr L) =>
                 {
-                    try { return f(L); }
+                    try { Lua.FromIntPtr(L).CheckStack(LuaMinStack); return f(L); }
                     catch (Exception e)
                     {
                         if (e is System.Reflection.TargetInvocationException && e.InnerException != null) e = e.InnerException;
@@ -321,7 +322,7 @@ public partial class LuaScriptMgr
     const string Bootstrap = @"
 local ERR, cbind, objeq, objstr, objgc, log, namespaces = ...
 local rawget, rawset, error, type, pairs, setmetatable, format = rawget, rawset, error, type, pairs, setmetatable, string.format
-local B = { classes = {}, Vector2 = {}, Vector3 = {}, Vector4 = {}, Quaternion = {}, Color = {} }
+local B = { classes = {}, objects = setmetatable({}, { __mode = 'v' }), Vector2 = {}, Vector3 = {}, Vector4 = {}, Quaternion = {}, Color = {} }
 local gets, sets, supers, paths, tried = {}, {}, {}, {}, {}
 
 -- a guarded C# function returns ERR, message on failure; the error is raised here, in Lua

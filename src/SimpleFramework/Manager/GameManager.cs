@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace SimpleFramework.Manager {
@@ -14,6 +15,26 @@ namespace SimpleFramework.Manager {
         void Awake() {
             DontDestroyOnLoad(gameObject);
             Debug.Log("GameManager boot, data path " + Application.dataPath);
+            LuaScriptMgr.OnUnknownGlobal = BindWrap;
+            new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
+            if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
+            StartMain();
+        }
+
+        /// <summary>
+        /// Runs the entry script, lua/main.lua of the data folder, and calls its Main.
+        /// </summary>
+        void StartMain() {
+            LuaScriptMgr.Instance.DoFile("main");
+            LuaScriptMgr.Instance.GetLuaFunction("Main").Call();
+        }
+
+        /// <summary>
+        /// Binds a Wrap the first time a script names its type. Until LuaBinder joins the build,
+        /// the Wraps in it are named here.
+        /// </summary>
+        static void BindWrap(IntPtr L, string name) {
+            if (name == "EffectCamera") EffectCameraWrap.Register(L);
         }
     }
 }
