@@ -108,6 +108,12 @@ public class LuaBridgeTests : EngineTest
         Assert.Contains(Logs, l => l.EndsWith("EffectCamera class does not have a constructor function"));
         Assert.NotNull(LuaScriptMgr.Instance.GetLuaFunction("GameManager.OnMemoryWarning"));
         Assert.Null(LuaScriptMgr.Instance.GetLuaFunction("GameManager.Missing"));
+        // require reads from the Lua root too.
+        string dir = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(dir, "mod.lua"), "return 42");
+        LuaScriptMgr.Instance.LuaRoot = dir;
+        Assert.Equal(new object[] { 42.0 }, LuaScriptMgr.Instance.DoString("return require 'mod'"));
+        Directory.Delete(dir, true);
     }
 
     [Fact]
@@ -142,5 +148,21 @@ public class LuaBridgeTests : EngineTest
         File.Delete(path);
         Assert.Equal(new object[] { 2.0 }, lua.DoString("return warned"));
         GC.KeepAlive(hero);
+    }
+
+    [Fact]
+    public void NativeMessagesReachTheirLuaFunctions()
+    {
+        NativeMsgRecive.Create();
+        NativeMsgRecive.instance.OnPayNativeResult("{}");
+        Assert.Contains("Error: GameManager.OnPayAppResult not found", Logs);
+        lua.DoString(@"got = {} GameManager = { OnMemoryWarning = function() got[#got + 1] = 'warn' end,
+            OnPayAppResult = function(json) got[#got + 1] = json end }
+            IOSPay = { BeginPayment = function(r) got[#got + 1] = r end }");
+        NativeMsgRecive.instance.DidReceiveMemoryWaring();
+        NativeMsgRecive.instance.OnPayNativeResult("{\"ok\":1}");
+        NativeMsgRecive.instance.SendMessage("ProvideContent", "receipt");
+        Assert.Equal(new object[] { "warn", "{\"ok\":1}", "receipt" }, lua.DoString("return table.unpack(got)"));
+        Assert.Contains("Log: ProvideContent : receipt", Logs);
     }
 }
