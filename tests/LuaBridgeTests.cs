@@ -112,7 +112,7 @@ public class LuaBridgeTests : EngineTest
         string dir = Directory.CreateTempSubdirectory().FullName;
         File.WriteAllText(Path.Combine(dir, "mod.lua"), "return 42");
         LuaScriptMgr.Instance.LuaRoot = dir;
-        Assert.Equal(new object[] { 42.0 }, LuaScriptMgr.Instance.DoString("return require 'mod'"));
+        Assert.Equal(new object[] { 42.0 }, LuaScriptMgr.Instance.DoString("return (require 'mod')"));
         Directory.Delete(dir, true);
     }
 
