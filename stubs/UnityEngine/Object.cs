@@ -340,6 +340,8 @@ namespace UnityEngine
             return r.ToArray();
         }
 
+        public void GetComponentsInParent<T>(bool includeInactive, List<T> results) { results.Clear(); results.AddRange(GetComponentsInParent<T>(includeInactive)); }
+
         static T[] ConvertList<T>(Component[] list)
         {
             T[] r = new T[list.Length];
