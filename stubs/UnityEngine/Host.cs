@@ -155,9 +155,6 @@ namespace UnityEngine
             if (c.gameObject.activeInHierarchy) Activate(mb);
         }
 
-        /// <summary>Puts a cloned behaviour in the loop; it wakes when its object is activated.</summary>
-        internal static void Track(MonoBehaviour mb) { s_Behaviours.Add(mb); }
-
         static void Activate(MonoBehaviour mb)
         {
             if (!mb.m_Awoken)
@@ -208,11 +205,11 @@ namespace UnityEngine
             }
         }
 
-        static void Collect(GameObject go, List<Component> comps)
+        static void Collect(GameObject go, List<Component> comps, bool root = true)
         {
-            if (!go.activeSelf) return;
+            if (!root && !go.activeSelf) return;
             comps.AddRange(go.m_Components);
-            foreach (Transform t in go.transform.m_Children.ToArray()) Collect(t.gameObject, comps);
+            foreach (Transform t in go.transform.m_Children.ToArray()) Collect(t.gameObject, comps, false);
         }
 
         internal static void OnMonoBehaviourDestroyed(MonoBehaviour mb)

@@ -340,6 +340,8 @@ namespace UnityEngine
             return r.ToArray();
         }
 
+        public void GetComponentsInParent<T>(bool includeInactive, List<T> results) { results.Clear(); results.AddRange(GetComponentsInParent<T>(includeInactive)); }
+
         static T[] ConvertList<T>(Component[] list)
         {
             T[] r = new T[list.Length];
@@ -467,7 +469,7 @@ namespace UnityEngine
                 cc.m_GameObject = go;
                 cc.ResetInstanceState();
                 go.m_Components.Add(cc);
-                if (cc is MonoBehaviour cmb) Host.Track(cmb);
+                Host.OnComponentAdded(cc);
                 map[c] = cc;
             }
             foreach (Transform child in m_Transform.m_Children) child.gameObject.CloneTree(map, go.m_Transform);
