@@ -295,3 +295,34 @@ public class SceneStreamingTests : DataFolderTest
         finally { AppConst.AllSceneInAB = false; }
     }
 }
+
+public class UIModelTests : DataFolderTest
+{
+    [Fact]
+    public void AModelLoadedByNameIsShownUnderTheViewsCameraAndFreedWithTheView()
+    {
+        LayerMask.SetLayerName(9, "UIModel");
+        Write("persistent/models/hero/hero.prefab", "SkinnedMeshRenderer\nAnimator\n");
+        GameObject root = new GameObject("UI_Root");
+        PanelManager panels = root.AddComponent<PanelManager>();
+        panels.UI_Root = root.transform;
+        AppFacade.Instance.AddManager("PanelManager", panels);
+        GameObject view = new GameObject("view", typeof(RectTransform));
+        ((RectTransform)view.transform).sizeDelta = new Vector2(100f, 60f);
+        UnityEngine.UI.RawImage raw = view.AddComponent<UnityEngine.UI.RawImage>();
+        UIModelScript ui = view.AddComponent<UIModelScript>();
+        ui.SetRenderModelByPath("models/hero", "hero", Vector3.forward, Vector3.zero, 2f);
+        Host.RunFrames(3);
+        Assert.Same(ui._renderCam.transform, ui._renderModel.parent);
+        Assert.Same(root.transform, ui._renderCam.transform.parent);
+        Assert.Equal(9, ui._renderModel.gameObject.layer);
+        Assert.True(ui._renderModel.GetComponent<SkinnedMeshRenderer>().updateWhenOffscreen);
+        Assert.Equal(2f, ui._renderCam.orthographicSize);
+        Assert.Equal(128, raw.texture.width);
+        Assert.Same(raw.texture, ui._renderCam.targetTexture);
+        Object.Destroy(view);
+        Host.RunFrames(2);
+        string error;
+        Assert.Null(ResourceManager.GetLoadedAssetBundle("models/hero", out error));
+    }
+}

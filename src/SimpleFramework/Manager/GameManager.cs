@@ -16,6 +16,7 @@ namespace SimpleFramework.Manager {
             Debug.Log("GameManager boot, data path " + Application.dataPath);
             AppFacade.Instance.AddManager("ResourceManager", gameObject.AddComponent<ResourceManager>());
             gameObject.AddComponent<UnityEngine.UI.Async.AsyncManager>();
+            AppFacade.Instance.AddManager("PanelManager", gameObject.AddComponent<PanelManager>());
         }
     }
 }
