@@ -17,6 +17,7 @@ namespace SimpleFramework.Manager {
             Debug.Log("GameManager boot, data path " + Application.dataPath);
             AppFacade.Instance.AddManager("ResourceManager", gameObject.AddComponent<ResourceManager>());
             gameObject.AddComponent<UnityEngine.UI.Async.AsyncManager>();
+            AppFacade.Instance.AddManager("PanelManager", gameObject.AddComponent<PanelManager>());
             LuaScriptMgr.OnUnknownGlobal = BindWrap;
             new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
             if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
