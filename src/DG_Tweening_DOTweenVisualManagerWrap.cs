@@ -1,0 +1,49 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Lua binding for DG.Tweening.DOTweenVisualManager: scripts get the class table, its type and equality; members come from its base.
+/// </summary>
+public class DG_Tweening_DOTweenVisualManagerWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateDOTweenVisualManager),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
+		};
+
+		LuaField[] fields = new LuaField[0];
+
+		LuaScriptMgr.RegisterLib(L, "DG.Tweening.DOTweenVisualManager", typeof(DG.Tweening.DOTweenVisualManager), regs, fields, typeof(UnityEngine.MonoBehaviour));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int _CreateDOTweenVisualManager(IntPtr L)
+	{
+		LuaDLL.luaL_error(L, "DOTweenVisualManager class does not have a constructor function");
+		return 0;
+	}
+
+	static Type classType = typeof(DG.Tweening.DOTweenVisualManager);
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Lua_Eq(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		UnityEngine.Object arg0 = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
+		UnityEngine.Object arg1 = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
+		bool o = arg0 == arg1;
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The image part of a HUD mesh.
+/// </summary>
+public class HudImageMesh : HudMeshBase
+{
+}

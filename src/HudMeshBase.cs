@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Base of the HUD's mesh parts.
+/// </summary>
+public class HudMeshBase : MonoBehaviour
+{
+}

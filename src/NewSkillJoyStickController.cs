@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The skill joystick; scripts reach it by name.
+/// </summary>
+public class NewSkillJoyStickController : MonoBehaviour
+{
+}

@@ -1,0 +1,61 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Lua binding for SimpleFramework.Util: scripts get the class table, its type and equality; members come from its base.
+/// </summary>
+public class SimpleFramework_UtilWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateUtil),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
+		};
+
+		LuaField[] fields = new LuaField[0];
+
+		LuaScriptMgr.RegisterLib(L, "SimpleFramework.Util", typeof(SimpleFramework.Util), regs, fields, typeof(System.Object));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int _CreateUtil(IntPtr L)
+	{
+		int count = LuaDLL.lua_gettop(L);
+
+		if (count == 0)
+		{
+			SimpleFramework.Util obj = new SimpleFramework.Util();
+			LuaScriptMgr.PushObject(L, obj);
+			return 1;
+		}
+		else
+		{
+			LuaDLL.luaL_error(L, "invalid arguments to method: Util.New");
+		}
+
+		return 0;
+	}
+
+	static Type classType = typeof(SimpleFramework.Util);
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Lua_Eq(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		object arg0 = LuaScriptMgr.GetLuaObject(L, 1);
+		object arg1 = LuaScriptMgr.GetLuaObject(L, 2);
+		bool o = arg0 == null ? arg1 == null : arg0.Equals(arg1);
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// What the minimap shows of a scene.
+/// </summary>
+public class TinyMapInfo : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the UI's shared resources.
+/// </summary>
+public class UIResManager : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// How a GUI element moves in; scripts reach it by name.
+/// </summary>
+public enum eGUIMove
+{
+}
