@@ -312,9 +312,9 @@ public partial class LuaScriptMgr
 
     static int UserDataId(Lua lua, int index)
     {
-        if (lua.Type(index) != LuaType.UserData) return 0;
+        if (lua.Type(index) != LuaType.UserData || lua.RawLen(index) != 8) return 0;
         IntPtr p = lua.ToUserData(index);
-        return p == IntPtr.Zero ? 0 : Marshal.ReadInt32(p);
+        return p == IntPtr.Zero || Marshal.ReadInt32(p) != Magic ? 0 : Marshal.ReadInt32(p, 4);
     }
 
     // ---- the Lua side ----

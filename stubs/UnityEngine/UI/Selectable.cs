@@ -33,6 +33,17 @@ namespace UnityEngine.UI
                 };
             }
         }
+
+        public bool Equals(ColorBlock other)
+        {
+            return normalColor == other.normalColor && highlightedColor == other.highlightedColor && pressedColor == other.pressedColor
+                && disabledColor == other.disabledColor && colorMultiplier == other.colorMultiplier && fadeDuration == other.fadeDuration;
+        }
+
+        public override bool Equals(object obj) { return obj is ColorBlock c && Equals(c); }
+        public override int GetHashCode() { return normalColor.GetHashCode() ^ pressedColor.GetHashCode() ^ colorMultiplier.GetHashCode(); }
+        public static bool operator ==(ColorBlock a, ColorBlock b) { return a.Equals(b); }
+        public static bool operator !=(ColorBlock a, ColorBlock b) { return !a.Equals(b); }
     }
 
     [Serializable]
