@@ -190,6 +190,10 @@ public class OutsideWrapsTests : EngineTest
         Host.RunFrames(31);
         Assert.Equal(CutsceneState.Inactive, cs.State);
         Assert.Equal(1, finished);
+        Lua("cs:Play() cs.IsSkippable = false cs:Skip()");
+        Assert.Equal(CutsceneState.Playing, cs.State);
+        Lua("cs.IsSkippable = true cs:Skip()");
+        Assert.Equal(2, finished);
         Fails("cs:UpdateCutscene()", "");
     }
 
