@@ -1,0 +1,49 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Lua binding for Colorful.RadialBlur: scripts get the class table, its type and equality; members come from its base.
+/// </summary>
+public class Colorful_RadialBlurWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateRadialBlur),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
+		};
+
+		LuaField[] fields = new LuaField[0];
+
+		LuaScriptMgr.RegisterLib(L, "Colorful.RadialBlur", typeof(Colorful.RadialBlur), regs, fields, typeof(Colorful.BaseEffect));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int _CreateRadialBlur(IntPtr L)
+	{
+		LuaDLL.luaL_error(L, "RadialBlur class does not have a constructor function");
+		return 0;
+	}
+
+	static Type classType = typeof(Colorful.RadialBlur);
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Lua_Eq(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		UnityEngine.Object arg0 = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
+		UnityEngine.Object arg1 = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
+		bool o = arg0 == arg1;
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+}
