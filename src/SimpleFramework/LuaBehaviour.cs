@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using LuaInterface;
+using SimpleFramework.Manager;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using System;
@@ -621,6 +622,7 @@ namespace SimpleFramework
         protected void Awake()
 		{
             gameObject.name = gameObject.name.Replace("Structure", string.Empty);
+            initialize = LuaManager != null;
 
             CallMethod("Awake", gameObject);
 		}

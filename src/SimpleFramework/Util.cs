@@ -1,5 +1,6 @@
 using System.IO;
 using UnityEngine;
+using LuaInterface;
 
 namespace SimpleFramework {
     /// <summary>
@@ -56,6 +57,20 @@ namespace SimpleFramework {
         public static void SetAppPersistData(string key, string value) {
             Directory.CreateDirectory(DataPath);
             File.WriteAllText(PersistFile(key), value);
+        }
+
+        /// <summary>
+        /// Calls the Lua function module.func with args and returns its results; null when the Lua
+        /// state or the function isn't there.
+        /// </summary>
+        public static object[] CallMethod(string module, string func, params object[] args) {
+            LuaScriptMgr mgr = LuaScriptMgr.Instance;
+            if (mgr == null) return null;
+            LuaFunction f = mgr.GetLuaFunction(module + "." + func);
+            if (f == null) return null;
+            object[] results = f.Call(args);
+            f.Dispose();
+            return results;
         }
     }
 }
