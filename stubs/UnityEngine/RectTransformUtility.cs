@@ -2,7 +2,7 @@
 // camera (an overlay canvas) screen points are world points on the rectangle's plane.
 namespace UnityEngine
 {
-    public static class RectTransformUtility
+    public sealed class RectTransformUtility
     {
         public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
         {
