@@ -1,4 +1,5 @@
 using System.Collections;
+using SimpleFramework;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -58,5 +59,130 @@ public class LuaUITests : EngineTest
             Assert.Equal(want, w.got);
             Assert.False(panel.activeSelf);
         }
+    }
+
+    // A fresh Lua state whose rec(s) appends to a log that Log() reads back joined by ';'.
+    static LuaScriptMgr Lua(string script)
+    {
+        LuaScriptMgr mgr = new LuaScriptMgr();
+        mgr.DoString("log = {} function rec(s) log[#log + 1] = s end\n" + script);
+        return mgr;
+    }
+
+    static string Log() { return (string)LuaScriptMgr.Instance.DoString("return table.concat(log, ';')")[0]; }
+
+    [Fact]
+    public void LuaBehaviourCallsThePanelTableAndBindsControlEventsToLua()
+    {
+        LuaScriptMgr mgr = Lua(@"
+            Panel = {}
+            function Panel.Awake(go) rec('awake') end
+            function Panel.Start() rec('start ' .. tostring(Panel.gameObject ~= nil)) end
+            function Panel.OnClick() rec('onclick') end
+            function Panel.Bind(lb, btn, tog, scr, inp, dd, item, ta)
+                lb:AddClick(btn, function(go, p) rec('click ' .. p) end, 'P')
+                lb:AddToggle(tog, function(go, on) rec('toggle ' .. tostring(on)) end)
+                lb:AddSliderValueChanged('Slider', function(go, v) rec('slider ' .. v) end)
+                lb:AddScrollValueChanged(scr, function(go, v) rec('scroll ' .. v.y) end)
+                lb:AddInputFieldEndEdit(inp, function(go, s) rec('end ' .. s) end)
+                lb:AddInputFieldValueChanged(inp, function(go, s) rec('value ' .. s) end)
+                lb:AddDropDownValueChanged(dd, function(go, i) rec('dd ' .. i) end)
+                lb:AddItemEvent(item, function(go) rec('item') end, function(go, down) rec('long ' .. tostring(down)) end)
+                lb:AddTouchInAreaEvent(ta, function(go, inside) rec('touch ' .. tostring(inside)) end)
+            end
+            function Panel.Unbind(lb, btn, tog, ta) lb:DelClick(btn) lb:DelToggle(tog) ta:OnDestory() end
+            function Panel.Touch(ta, data) ta:OnPointerDown(data) ta:OnPointerExit(data) ta:OnPointerUp(data) end");
+        SimpleFramework_LuaBehaviourWrap.Register(mgr.L);
+        UITouchInAreaWrap.Register(mgr.L);
+        GameObject root = new GameObject("PanelStructure", typeof(RectTransform));
+        GameObject btn = Child(root.transform, "Btn", typeof(Button)), tog = Child(root.transform, "Tog", typeof(Toggle));
+        Slider slider = Child(root.transform, "Slider", typeof(Slider)).GetComponent<Slider>();
+        ScrollRect scr = Child(root.transform, "Scroll", typeof(ScrollRect)).GetComponent<ScrollRect>();
+        InputField inp = Child(root.transform, "Input", typeof(InputField)).GetComponent<InputField>();
+        Dropdown dd = Child(root.transform, "Drop", typeof(Dropdown)).GetComponent<Dropdown>();
+        dd.options.AddRange(new[] { new Dropdown.OptionData("a"), new Dropdown.OptionData("b"), new Dropdown.OptionData("c") });
+        GameObject item = Child(root.transform, "Item", typeof(UIItemEvent)), ta = Child(root.transform, "Area", typeof(UITouchInArea));
+        LuaBehaviour lb = root.AddComponent<LuaBehaviour>();
+        Host.RunFrames(1);
+        root.SendMessage("OnClick");
+        Assert.Equal("Panel", root.name);
+        // Binding twice replaces the first binding.
+        for (int i = 0; i < 2; i++) Util.CallMethod("Panel", "Bind", lb, btn, tog, scr.gameObject, inp.gameObject, dd.gameObject, item, ta);
+        ExecuteEvents.Click(btn, Pointer());
+        ExecuteEvents.Click(tog, Pointer());
+        slider.value = 0.5f;
+        scr.onValueChanged.Invoke(new Vector2(0f, 0.25f));
+        ExecuteEvents.Click(inp.gameObject, Pointer());
+        inp.text = "hi";
+        inp.DeactivateInputField();
+        dd.value = 2;
+        ExecuteEvents.Click(item, Pointer());
+        ExecuteEvents.Execute(item, Pointer(), ExecuteEvents.pointerDownHandler);
+        Host.RunFrames(40);
+        ExecuteEvents.Execute(item, Pointer(), ExecuteEvents.pointerUpHandler);
+        ExecuteEvents.Execute(item, Pointer(), ExecuteEvents.pointerClickHandler);
+        Util.CallMethod("Panel", "Touch", ta.GetComponent<UITouchInArea>(), Pointer());
+        Util.CallMethod("Panel", "Unbind", lb, btn, tog, ta.GetComponent<UITouchInArea>());
+        ExecuteEvents.Click(btn, Pointer());
+        ExecuteEvents.Click(tog, Pointer());
+        ExecuteEvents.Click(ta, Pointer());
+        Assert.Equal("awake;start true;onclick;click P;toggle true;slider 0.5;scroll 0.25;value hi;end hi;dd 2;item;long true;long false;touch true;touch false", Log());
+        Assert.NotNull(btn.GetComponent<UISound>());
+        Assert.DoesNotContain(Logs, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+    }
+
+    [Fact]
+    public void ClickComRunsItsNamedLuaFunctionsUnlessItsIdIsZero()
+    {
+        LuaScriptMgr mgr = Lua(@"
+            SystemOpenManager = {}
+            function SystemOpenManager.OnCellInit(go, id, p) rec('init ' .. id .. ' ' .. tostring(p)) end
+            function SystemOpenManager.OnCellClick(go, id, p) rec('click ' .. id .. ' ' .. tostring(p)) end
+            function SystemOpenManager.OnVisibleChanged(go, id, v, p) rec('visible ' .. id .. ' ' .. tostring(v)) end
+            function SystemOpenManager.CellOnDestroy(id) rec('destroy ' .. id) end
+            function SetParam(com) com.Param = 'x' rec('id ' .. com.clickID) end");
+        UIClickComWrap.Register(mgr.L);
+        UIClickCom cell = new GameObject("cell").AddComponent<UIClickCom>(), off = new GameObject("off").AddComponent<UIClickCom>();
+        cell.clickID = 7;
+        Host.RunFrames(1);
+        mgr.GetLuaFunction("SetParam").Call(cell);
+        foreach (UIClickCom c in new[] { cell, off })
+        {
+            ExecuteEvents.Click(c.gameObject, Pointer());
+            c.SendMessage("OnBecameVisible");
+            c.SendMessage("OnBecameInvisible");
+            Object.Destroy(c.gameObject);
+        }
+        Host.RunFrames(1);
+        Assert.Equal("init 7 nil;init 7 x;id 7;click 7 x;visible 7 true;visible 7 false;destroy 7", Log());
+    }
+
+    [Fact]
+    public void JoystickKnobFollowsTheDragReportsTheSmoothedHeadingAndResetsOnRelease()
+    {
+        Lua("JoyStickPanel = {} function JoyStickPanel.OnMove(a) rec(string.format('%.0f', a)) end function JoyStickPanel.OnMoveEnd() rec('end') end");
+        GameObject stick = new GameObject("stick", typeof(RectTransform));
+        GameObject knob = Child(stick.transform, "dir");
+        NewJoyStickController joy = stick.AddComponent<NewJoyStickController>();
+        joy.dirObject = knob;
+        Host.RunFrames(1);
+        Assert.False(knob.activeSelf);
+        PointerEventData data = Pointer();
+        data.position = new Vector2(100f, 0f);
+        ExecuteEvents.Execute(stick, data, ExecuteEvents.beginDragHandler);
+        foreach (Vector2 step in new[] { new Vector2(0f, 10f), new Vector2(-10f, 0f) })
+        {
+            data.position += step;
+            ExecuteEvents.Execute(stick, data, ExecuteEvents.dragHandler);
+        }
+        // First heading is from the screen origin to (100,10); the next averages in the previous one.
+        Assert.True(knob.activeSelf);
+        Assert.Equal(new Vector3(90f, 10f, 0f), knob.transform.position);
+        Host.RunFrames(2);
+        ExecuteEvents.Execute(stick, data, ExecuteEvents.endDragHandler);
+        Host.RunFrames(2);
+        Assert.Equal("6;93;93;93;end", Log());
+        Assert.Equal(93f, knob.transform.localEulerAngles.z, 0);
+        Assert.False(knob.activeSelf);
     }
 }
