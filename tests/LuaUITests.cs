@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using SimpleFramework;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -12,8 +13,8 @@ public class LuaUITests : EngineTest
         Transform t = parent;
         foreach (string n in path.Split('/'))
         {
-            Transform c = t.Find(n);
-            if (c == null) { c = new GameObject(n, typeof(RectTransform)).transform; c.SetParent(t, false); }
+            Transform c = t != null ? t.Find(n) : null;
+            if (c == null) { c = new GameObject(n, typeof(RectTransform)).transform; if (t != null) c.SetParent(t, false); }
             t = c;
         }
         foreach (System.Type ty in comps) t.gameObject.AddComponent(ty);
@@ -184,5 +185,96 @@ public class LuaUITests : EngineTest
         Assert.Equal("6;93;93;93;end", Log());
         Assert.Equal(93f, knob.transform.localEulerAngles.z, 0);
         Assert.False(knob.activeSelf);
+    }
+
+    [Fact]
+    public void ScrollViewSizesContentFromCellsMovesToAnIndexAndAddsAndRemovesCells()
+    {
+        LuaScriptMgr mgr = Lua(@"
+            function Setup(sv, scroll, content, size, space, a, b, c)
+                sv:InitTrans(scroll, content) sv:InitCellCfg(size, space) sv:InitContentAnchorAndPivot()
+                sv:AddCell(a) sv:AddCell(b) sv:AddCell(c) sv:AddCell(a)
+                rec(sv.CellNum .. ' ' .. sv.ContentSize.x .. ' ' .. tostring(sv:CheckIdxIsValid(3)))
+                sv:MoveToIdx(2)
+            end
+            function Remove(sv, b) sv:RemoveCell(b) rec(sv.CellNum) end");
+        ScrollViewExntenWrap.Register(mgr.L);
+        GameObject scroll = new GameObject("scroll", typeof(RectTransform));
+        ((RectTransform)scroll.transform).sizeDelta = new Vector2(200f, 50f);
+        GameObject content = Child(scroll.transform, "content");
+        ScrollViewExnten sv = scroll.AddComponent<ScrollViewExnten>();
+        Transform[] cells = { Child(null, "a").transform, Child(null, "b").transform, Child(null, "c").transform };
+        mgr.GetLuaFunction("Setup").Call(sv, scroll.transform, content.transform, new Vector2(100f, 50f), new Vector2(10f, 0f), cells[0], cells[1], cells[2]);
+        Assert.Equal(320f, ((RectTransform)content.transform).rect.width);
+        Assert.Same(content.transform, cells[2].parent);
+        Host.RunFrames(40);
+        // The overflow of 120 is spread over the indices, so the last one aligns the right edges.
+        Assert.Equal(-120f, ((RectTransform)content.transform).anchoredPosition.x, 3);
+        mgr.GetLuaFunction("Remove").Call(sv, cells[1]);
+        Assert.True(cells[1] == null);
+        Assert.Equal("3 320.0 false;2", Log());
+        Assert.Contains("Error: AddCell Fail trans a has exist", Logs);
+    }
+
+    static UIWidgetList WidgetList()
+    {
+        GameObject root = new GameObject("list", typeof(RectTransform));
+        GameObject card = Child(root.transform, "card");
+        Child(card.transform, "img", typeof(Image));
+        card.SetActive(false);
+        UIWidgetList wl = root.AddComponent<UIWidgetList>();
+        wl._uiTemplate = card;
+        return wl;
+    }
+
+    [Fact]
+    public void CardListLaysOutAndScalesCardsAndDragOrMovesChangeTheIndex()
+    {
+        LuaScriptMgr mgr = Lua(@"
+            function Cards(cl, wl)
+                wl:SetActiveItemNum(5)
+                cl:SetPosStep(100)
+                cl:Init(wl, function(old, new) rec(old .. '>' .. new) end)
+                cl:MoveToIdx(2)
+            end
+            function Step(cl) cl:MoveRight() cl:MoveLeft() end");
+        UICardListWrap.Register(mgr.L);
+        UIWidgetListWrap.Register(mgr.L);
+        UIWidgetList wl = WidgetList();
+        UICardList cl = new GameObject("cards", typeof(RectTransform)).AddComponent<UICardList>();
+        mgr.GetLuaFunction("Cards").Call(cl, wl);
+        mgr.GetLuaFunction("Step").Call(cl);
+        Transform[] cards = wl.WidgeList.ConvertAll(g => g.transform).ToArray();
+        Assert.Equal(new[] { 1f, 0.8f, 0.6f }, new[] { cards[2].localScale.x, cards[1].localScale.x, cards[0].localScale.x });
+        Assert.Equal(new[] { -200f, -100f, 0f, 100f }, new[] { 0, 1, 2, 3 }.Select(i => ((RectTransform)cards[i]).anchoredPosition.x));
+        Assert.Equal(0.512f, cards[1].GetComponentInChildren<Image>().color.a, 3);
+        Assert.Equal(5, cards[2].GetSiblingIndex());
+        PointerEventData data = Pointer();
+        ExecuteEvents.Drag(cl.gameObject, data, new Vector2(-20f, 0f));
+        Host.RunFrames(20);
+        Assert.Equal(0f, ((RectTransform)cards[3]).anchoredPosition.x);
+        Assert.Equal("-1>2;2>3;3>2;2>3", Log());
+    }
+
+    [Fact]
+    public void WidgetListCachesOrDestroysItemsAndShowsExItemsOnePerFrame()
+    {
+        LuaScriptMgr mgr = Lua(@"
+            function Set(wl, n, ex) local f = function(t, i, a) rec(i .. a) end if ex then wl:SetActiveItemNumEx(n, f, '!') else wl:SetActiveItemNum(n, f, '.') end end");
+        UIWidgetListWrap.Register(mgr.L);
+        UIWidgetList wl = WidgetList();
+        mgr.GetLuaFunction("Set").Call(wl, 3, false);
+        mgr.GetLuaFunction("Set").Call(wl, 1, false);
+        Assert.Equal(3, wl.WidgeList.Count);
+        Assert.False(wl.WidgeList[2].activeSelf);
+        mgr.GetLuaFunction("Set").Call(wl, 3, true);
+        Assert.Equal(1, wl.GetActiveItemNum());
+        Host.RunFrames(5);
+        wl._ifCacheItem = false;
+        wl.maxItemNum = 2;
+        wl.SetActiveItemNum(5);
+        Host.RunFrames(1);
+        Assert.Equal(2, wl.WidgeList.Count);
+        Assert.Equal("0.;1.;2.;0.;0!;1!;2!", Log());
     }
 }
