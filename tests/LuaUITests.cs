@@ -277,4 +277,60 @@ public class LuaUITests : EngineTest
         Assert.Equal(2, wl.WidgeList.Count);
         Assert.Equal("0.;1.;2.;0.;0!;1!;2!", Log());
     }
+
+    static Touch At(float x, float y) { return new Touch { position = new Vector2(x, y) }; }
+
+    [Fact]
+    public void DebugConsoleOfTheStartOpensOnItsGestureRunsATypedLuaLineAndKeepsLogAndExceptions()
+    {
+        Application.dataPath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "data");
+        new GameObject("GameManager").AddComponent<SimpleFramework.Manager.GameManager>();
+        DebugManager dm = DebugManager.Instance();
+        GameObject panel = dm.debugPanel.gameObject;
+        Application.platform = RuntimePlatform.Android;
+        Screen.width = 1080;
+        Screen.height = 1920;
+        try
+        {
+            // Two fingers in one corner leave another corner empty.
+            Input.SetTouches(At(10, 10), At(20, 20), At(1070, 10), At(10, 1910));
+            Host.RunFrames(4);
+            Assert.False(panel.activeSelf);
+            // Held fingers toggle once; lifting them all lets the next gesture close it.
+            Input.SetTouches(At(10, 10), At(1070, 10), At(10, 1910), At(1070, 1910));
+            Host.RunFrames(12);
+            Assert.True(panel.activeSelf && dm.backImage.enabled);
+            Input.SetTouches();
+            Host.RunFrames(4);
+            Input.SetTouches(At(10, 10), At(1070, 10), At(10, 1910), At(1070, 1910));
+            Host.RunFrames(4);
+            Assert.False(panel.activeSelf);
+        }
+        finally
+        {
+            Application.platform = RuntimePlatform.LinuxPlayer;
+            Input.SetTouches();
+        }
+        Input.PressKey(KeyCode.Home);
+        Input.ReleaseKey(KeyCode.Home);
+        Host.RunFrames(1);
+        Assert.True(panel.activeSelf);
+        foreach (string line in new[] { "return 1 + 2, 'x'", "error('bad')" })
+        {
+            dm.scriptInput.ActivateInputField();
+            dm.scriptInput.text = line;
+            dm.scriptInput.DeactivateInputField();
+        }
+        Debug.LogException(new System.InvalidOperationException("boom"));
+        Assert.True(dm.ExceptionPanel.activeSelf);
+        Assert.Contains("boom", dm.ExceptionOutput.text);
+        dm.WriteLog("one");
+        dm.WriteLogFormat("{0}-{1}", 2, 3);
+        Assert.Matches(@"^<color=yellow>\[\d\d:\d\d:\d\d\]one</color>\n<color=yellow>\[\d\d:\d\d:\d\d\]2-3</color>\n$", dm.logOut.text);
+        Assert.StartsWith("<color=red>", dm.scriptOutput.text);
+        Assert.Contains("bad", dm.scriptOutput.text);
+        dm.scriptInput.text = "return 1 + 2, 'x'";
+        dm.DoLuaScrpt();
+        Assert.Matches(@"^<color=white>\d\d:\d\d:\d\d>>    RunTime>>.*     Result>>\nRes00>>3\nRes01>>x\n</color>$", dm.scriptOutput.text);
+    }
 }

@@ -51,7 +51,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
+        public static bool isDebugBuild { get; set; } = true;
         public static bool developerConsoleVisible { get; set; }
 
         internal static void Write(LogType type, string message, string stackTrace = "")

@@ -21,7 +21,37 @@ namespace SimpleFramework.Manager {
             LuaScriptMgr.OnUnknownGlobal = BindWrap;
             new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
             if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
+            if (Debug.isDebugBuild) CreateDebugConsole();
             StartMain();
+        }
+
+        /// <summary>
+        /// The debug console and the parts its panels write to, closed until its gesture opens it;
+        /// a typed line runs when editing ends, and exceptions logged from now on show in it.
+        /// </summary>
+        static void CreateDebugConsole() {
+            GameObject go = new GameObject("DebugManager", typeof(RectTransform));
+            DontDestroyOnLoad(go);
+            DebugManager dm = go.AddComponent<DebugManager>();
+            Func<GameObject, string, GameObject> part = (p, n) => { GameObject c = new GameObject(n, typeof(RectTransform)); c.transform.SetParent(p.transform, false); return c; };
+            dm.backImage = go.AddComponent<UnityEngine.UI.Image>();
+            dm.backImage.enabled = false;
+            dm.debugPanel = part(go, "DebugPanel").transform;
+            dm.debugPanel.gameObject.SetActive(false);
+            dm.scriptInput = part(dm.debugPanel.gameObject, "ScriptInput").AddComponent<UnityEngine.UI.InputField>();
+            dm.scriptInput.onEndEdit.AddListener(s => dm.DoLuaScrpt());
+            dm.scriptOutput = part(part(dm.debugPanel.gameObject, "ScriptView"), "Output").AddComponent<UnityEngine.UI.Text>();
+            dm.StatePanel = part(dm.debugPanel.gameObject, "StatePanel");
+            dm.StateOutput = dm.StatePanel.AddComponent<UnityEngine.UI.Text>();
+            dm.DebugPanel = part(dm.debugPanel.gameObject, "DebugDataPanel");
+            dm.DebugOutput = dm.DebugPanel.AddComponent<UnityEngine.UI.Text>();
+            dm.ExceptionPanel = part(go, "ExceptionPanel");
+            dm.ExceptionContent = (RectTransform)part(dm.ExceptionPanel, "Content").transform;
+            dm.ExceptionOutput = dm.ExceptionContent.gameObject.AddComponent<UnityEngine.UI.Text>();
+            dm.logOut = part(dm.debugPanel.gameObject, "Log").AddComponent<UnityEngine.UI.Text>();
+            Application.LogCallback onLog = null;
+            onLog = (m, st, t) => { if (dm != null) dm.RegisterLogCallBack(m, st, t); else Application.logMessageReceived -= onLog; };
+            Application.logMessageReceived += onLog;
         }
 
         /// <summary>
