@@ -28,8 +28,6 @@ namespace UnityEngine
 
     public sealed class RenderSettings : Object { }
 
-    public sealed class RectTransformUtility { }
-
     public sealed class ParticleAnimator : Component { }
 
     public class ParticleEmitter : Component { }
