@@ -237,4 +237,32 @@ public class UIComponentsTests : EngineTest
         Lua("a:ForceUpdateItem(8); a:ForceUpdateItem(0); a:ResetPosition()", list);
         Assert.Equal(new object[] { "#8", "#0", "#1" }, Lua("return filled[10], filled[11], filled[12]"));
     }
+
+    [Fact]
+    public void ScrollViewExtendLaysOutTheCellsLuaCountsAndFillsTheViewsInSight()
+    {
+        ScrollRect scroll = UI<ScrollRect>("list", new Vector2(100f, 60f));
+        scroll.gameObject.AddComponent<EnhancedUI.EnhancedScroller.EnhancedScroller>();
+        UIEnhancedScrollerCellViewEx prefab = UI<UIEnhancedScrollerCellViewEx>("cell", new Vector2(100f, 20f));
+        prefab.cellIdentifier = "cell";
+        UIScrollViewExtend list = scroll.gameObject.AddComponent<UIScrollViewExtend>();
+        list.CellViewPrefab = prefab;
+        Bind(UIScrollViewExtendWrap.Register);
+        Lua(@"shown, seen = {}, {}
+            a:SetVisibilityChangedCallBack(function(view, i, on) seen[#seen + 1] = i .. tostring(on) end)
+            a:SetLuaCallBack(function(p) return 10 end, function(p, i) return i == 0 and 40 or 20 end, function() end,
+                function(p, view, i) shown[#shown + 1] = p .. i end, 'row')
+            a:ReloadData(0)", list);
+        Assert.Equal(new object[] { "row0", "row1" }, Lua("return table.unpack(shown)"));
+        Lua("a:JumpToDataIndex(9, 0, 0, false, 0.25, function() jumped = true end)", list);
+        Host.RunFrames(10);
+        Assert.Null(Lua("return jumped")[0]);
+        Host.RunFrames(10);
+        Assert.Equal(true, Lua("return jumped")[0]);
+        Assert.Equal(new object[] { "row7", "row8", "row9" }, Lua("return shown[#shown - 2], shown[#shown - 1], shown[#shown]"));
+        Assert.Contains("0false", Lua("return table.concat(seen, ' ')")[0].ToString());
+        Assert.Equal(4, scroll.content.childCount);
+        Lua("a:ClearAllLuaDatas(); a:SetDefaultCellCount(2); a:SetDefaultCellSize(30); a:ReloadData(0)", list);
+        Assert.Equal(2, scroll.content.Cast<Transform>().Count(t => t.gameObject.activeSelf));
+    }
 }

@@ -10,6 +10,9 @@ namespace SimpleFramework.Manager {
         /// <summary>The root the views' render cameras are put under.</summary>
         public Transform UI_Root;
 
+        /// <summary>The sound controls bound from Lua play when pressed.</summary>
+        public static int defaultClickSoundID = 0;
+
         /// <summary>
         /// Gives the loaded model to the view and then calls back with it; a view destroyed while
         /// loading gets nothing and the model is freed.
