@@ -17,6 +17,8 @@ public abstract class EngineTest : IDisposable
     protected EngineTest()
     {
         Host.Reset();
+        // LuaBinder binds each name once a process; each test's Lua state starts as a new process.
+        LuaBinder.wrapList.Clear();
         _onLog = (condition, stack, type) => Logs.Add(type + ": " + condition);
         Application.logMessageReceived += _onLog;
     }

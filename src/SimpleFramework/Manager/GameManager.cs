@@ -18,7 +18,7 @@ namespace SimpleFramework.Manager {
             AppFacade.Instance.AddManager("ResourceManager", gameObject.AddComponent<ResourceManager>());
             gameObject.AddComponent<UnityEngine.UI.Async.AsyncManager>();
             AppFacade.Instance.AddManager("PanelManager", gameObject.AddComponent<PanelManager>());
-            LuaScriptMgr.OnUnknownGlobal = BindWrap;
+            LuaScriptMgr.OnUnknownGlobal = LuaBinder.Bind;
             new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
             if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
             if (Debug.isDebugBuild) CreateDebugConsole();
@@ -60,14 +60,6 @@ namespace SimpleFramework.Manager {
         void StartMain() {
             LuaScriptMgr.Instance.DoFile("main");
             LuaScriptMgr.Instance.GetLuaFunction("Main").Call();
-        }
-
-        /// <summary>
-        /// Binds a Wrap the first time a script names its type. Until LuaBinder joins the build,
-        /// the Wraps in it are named here.
-        /// </summary>
-        static void BindWrap(IntPtr L, string name) {
-            if (name == "EffectCamera") EffectCameraWrap.Register(L);
         }
     }
 }

@@ -9,7 +9,8 @@ GameManager = {
 
 function Main()
 	print("Main: " .. _VERSION)
-	-- EffectCamera is bound on first use, through the unknown-global hook.
+	-- Types are bound on first use: LuaBinder registers their Wraps when a script names them.
+	print("made " .. tostring(UnityEngine.GameObject.New()))
 	print("bound class: " .. tostring(EffectCamera.GetClassType()))
 	local ok, err = pcall(EffectCamera.New)
 	print("EffectCamera.New: " .. tostring(err))
