@@ -273,6 +273,7 @@ public class DecompressManager : MonoBehaviour
                     Util.GetAndroidActivity().Call("ShowSystemDialog", "need more space", "空间不足，请清理设备空间后重新打开游戏");
                     yield return new WaitForSeconds(1);
                     Application.Quit();
+                    yield break;
                 }
                 if (t.needRename)
                 {
@@ -421,6 +422,8 @@ public class DecompressManager : MonoBehaviour
         FileStream fs1 = null;
         // One lock on the component guards queue access and file opening across all workers, since
         // the ring buffers are shared between threads.
+        // Only Android reads the bundles out of the package file; elsewhere dataPath is a folder.
+        if (Application.platform == RuntimePlatform.Android)
         lock (_instance)
         {
 
@@ -436,9 +439,9 @@ public class DecompressManager : MonoBehaviour
         {
             if (done)
             {
-                fs0.Close();
-                zipFile.Close();
-                fs1.Close();
+                fs0?.Close();
+                zipFile?.Close();
+                fs1?.Close();
                 return;
             }
 
