@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 
 /// <summary>
@@ -26,8 +27,11 @@ public static class Program
         GameObject boot = new GameObject("GameManager");
         boot.AddComponent<SimpleFramework.Manager.GameManager>();
 
-        int ran = Host.RunFrames(frames);
+        // Frames are paced at the frame time, as a player runs them, so the game's worker threads keep up.
+        int ran = 0;
+        while (ran < frames && Host.RunFrames(1) == 1) { ran++; Thread.Sleep(TimeSpan.FromSeconds(Host.FrameTime)); }
         Console.WriteLine("ran " + ran + " frames" + (Application.isQuitRequested ? ", quit by the game" : ""));
+        Environment.Exit(0); // the player's exit ends every thread the game started
         return 0;
     }
 }

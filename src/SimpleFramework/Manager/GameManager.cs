@@ -14,6 +14,7 @@ namespace SimpleFramework.Manager {
         void Awake() {
             DontDestroyOnLoad(gameObject);
             Debug.Log("GameManager boot, data path " + Application.dataPath);
+            gameObject.AddComponent<DecompressManager>();
         }
     }
 }
