@@ -137,7 +137,7 @@ public class UIEffect : MonoBehaviour {
         }
     }
 
-    private void Destroy()
+    private void OnDestroy()
     {
         if(_renderTexture != null && _renderTexture.IsCreated())
         {

@@ -325,4 +325,36 @@ public class UIModelTests : DataFolderTest
         string error;
         Assert.Null(ResourceManager.GetLoadedAssetBundle("models/hero", out error));
     }
+
+    [Fact]
+    public void AnEffectLoadedByNameIsShownUnderThePanelsCameraAndFreedWithTheView()
+    {
+        LayerMask.SetLayerName(10, "UIEffect");
+        Write("persistent/effects/fx/fx.prefab", "SkinnedMeshRenderer\nAnimator\n");
+        GameObject root = new GameObject("UI_Root");
+        PanelManager panels = root.AddComponent<PanelManager>();
+        panels.UI_Root = root.transform;
+        AppFacade.Instance.AddManager("PanelManager", panels);
+        GameObject view = new GameObject("view", typeof(RectTransform));
+        ((RectTransform)view.transform).sizeDelta = new Vector2(100.7f, 60f);
+        view.SetActive(false);
+        UIEffect fx = view.AddComponent<UIEffect>();
+        fx.SetEffectByPath("effects/fx", "fx", Vector3.forward, Vector3.zero, 3f);
+        view.SetActive(true);
+        Host.RunFrames(3);
+        Assert.Same(fx._renderCam.transform, fx._renderModel.parent);
+        Assert.Same(root.transform, fx._renderCam.transform.parent);
+        Assert.Equal(10, fx._renderModel.gameObject.layer);
+        Assert.Equal(1 << 10, fx._renderCam.cullingMask);
+        Assert.Equal(AnimatorCullingMode.AlwaysAnimate, fx._renderModel.GetComponent<Animator>().cullingMode);
+        Assert.Equal(3f, fx._renderCam.orthographicSize);
+        Assert.Equal(100, view.GetComponent<UnityEngine.UI.RawImage>().texture.width);
+        Assert.Same(fx._renderTexture, fx._renderCam.targetTexture);
+        Camera cam = fx._renderCam;
+        Object.Destroy(view);
+        Host.RunFrames(2);
+        Assert.True(cam == null);
+        string error;
+        Assert.Null(ResourceManager.GetLoadedAssetBundle("effects/fx", out error));
+    }
 }

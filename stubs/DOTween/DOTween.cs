@@ -39,7 +39,7 @@ namespace DG.Tweening
         }
 
         /// <summary>Advances by dt seconds; false once the tween has ended.</summary>
-        internal bool Step(float dt)
+        internal virtual bool Step(float dt)
         {
             if (m_Killed) return false;
             if (delay > 0f) { delay -= dt; if (delay > 0f) return true; dt = -delay; delay = 0f; }
@@ -61,7 +61,28 @@ namespace DG.Tweening
 
     public class Tweener : Tween { }
 
-    public sealed class Sequence : Tween { }
+    /// <summary>Plays its appended tweens one after another, then completes.</summary>
+    public sealed class Sequence : Tween
+    {
+        readonly Queue<Tween> m_Parts = new Queue<Tween>();
+
+        public Sequence Append(Tween t)
+        {
+            DOTween.Remove(t);
+            m_Parts.Enqueue(t);
+            return this;
+        }
+
+        internal override bool Step(float dt)
+        {
+            if (!IsActive()) return false;
+            if (m_Parts.Count > 0 && !m_Parts.Peek().Step(dt)) m_Parts.Dequeue();
+            if (m_Parts.Count > 0) return true;
+            Kill();
+            if (onComplete != null) onComplete();
+            return false;
+        }
+    }
 
     public static class DOTween
     {
@@ -89,6 +110,10 @@ namespace DG.Tweening
             s_Tweens.Add(t);
             return t;
         }
+
+        internal static void Remove(Tween t) { s_Tweens.Remove(t); }
+
+        public static Sequence Sequence() { return Add(new Sequence()); }
 
         public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
         {

@@ -24,5 +24,16 @@ namespace SimpleFramework.Manager {
                 if (callback != null) callback.Call(model);
             });
         }
+
+        /// <summary>Gives the loaded effect to its view; one destroyed while loading gets nothing.</summary>
+        public void BeginLoadUIEffect(UIEffect effect, string ab, string asset) {
+            LuaHelper.GetResManager().LoadAssetObjectEx(ab, asset, delegate (GameObject model) {
+                if (effect == null) {
+                    Destroy(model);
+                    return;
+                }
+                effect.OnModelLoaded(model.transform);
+            });
+        }
     }
 }
