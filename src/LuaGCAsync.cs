@@ -10,11 +10,11 @@ public class LuaGCAsync : MonoBehaviour
     /// Static so every instance shares one worker thread and one pair of events.
     /// </summary>
     static Thread gcThread = null;
-    static AutoResetEvent workThreadEvent = new AutoResetEvent(false);
+    static Semaphore workThreadEvent = new Semaphore(0, int.MaxValue);
     /// <summary>
     /// Starts signalled so the first OnPostRender does not block before the worker has run once.
     /// </summary>
-    static AutoResetEvent mainThreadEvent = new AutoResetEvent(true);
+    static Semaphore mainThreadEvent = new Semaphore(1, int.MaxValue);
     bool needWait = false;
 
     // Use this for initialization
@@ -35,7 +35,7 @@ public class LuaGCAsync : MonoBehaviour
     void OnPreCull()
     {
         needWait = true;
-        workThreadEvent.Set();
+        workThreadEvent.Release();
     }
 
     void OnPostRender()
@@ -55,7 +55,7 @@ public class LuaGCAsync : MonoBehaviour
         {
             workThreadEvent.WaitOne();
             LuaScriptMgr.Instance.StepGC();
-            mainThreadEvent.Set();
+            mainThreadEvent.Release();
         }
     }
 }
