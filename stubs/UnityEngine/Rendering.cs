@@ -76,26 +76,10 @@ namespace UnityEngine
         public void Clear() { m_Values.Clear(); }
     }
 
-    public sealed class MaterialPropertyBlock
+    public sealed class MaterialPropertyBlock : PropertyStore
     {
-        readonly PropertyStore m_Store = new PropertyStore();
-        public void SetFloat(string name, float value) { m_Store.SetFloat(name, value); }
-        public void SetFloat(int id, float value) { m_Store.SetFloat(id, value); }
-        public void SetColor(string name, Color value) { m_Store.SetColor(name, value); }
-        public void SetColor(int id, Color value) { m_Store.SetColor(id, value); }
-        public void SetVector(string name, Vector4 value) { m_Store.SetVector(name, value); }
-        public void SetVector(int id, Vector4 value) { m_Store.SetVector(id, value); }
-        public void SetTexture(string name, Texture value) { m_Store.SetTexture(name, value); }
-        public void SetTexture(int id, Texture value) { m_Store.SetTexture(id, value); }
-        public float GetFloat(string name) { return m_Store.GetFloat(name); }
-        public float GetFloat(int id) { return m_Store.GetFloat(id); }
-        public Vector4 GetVector(string name) { return m_Store.GetVector(name); }
-        public Vector4 GetVector(int id) { return m_Store.GetVector(id); }
-        public Color GetColor(string name) { return m_Store.GetColor(name); }
-        public Color GetColor(int id) { return m_Store.GetColor(id); }
-        public bool isEmpty { get { return m_Store.m_Values.Count == 0; } }
-        public void Clear() { m_Store.Clear(); }
-        internal void CopyTo(MaterialPropertyBlock other) { foreach (var kv in m_Store.m_Values) other.m_Store.m_Values[kv.Key] = kv.Value; }
+        public bool isEmpty { get { return m_Values.Count == 0; } }
+        internal void CopyTo(MaterialPropertyBlock other) { foreach (var kv in m_Values) other.m_Values[kv.Key] = kv.Value; }
     }
 
     public class Material : Object
