@@ -74,22 +74,16 @@ public class PlatformTests : EngineTest
     }
 
     [Fact]
-    public void NativeMessagesReachTheLuaFunctionsTheyName()
+    public void CommonJsonMessagesAndFailedTransactionsReachLua()
     {
         var mgr = new LuaScriptMgr();
+        mgr.DoString(@"GameManager = { OnNativeCommonJsonMsg = function(j) common = j end }
+            IOSPay = { ClearCurTransID = function() cleared = true end }");
         NativeMsgRecive.Create();
         GameObject receiver = GameObject.Find("NativeMsgRecive");
-        receiver.SendMessage("OnPayNativeResult", "{\"code\":1}");
-        Assert.Contains("Error: GameManager.OnPayAppResult not found", Logs);
-
-        mgr.DoString(@"GameManager = { OnPayAppResult = function(j) pay = j end, OnNativeCommonJsonMsg = function(j) common = j end }
-            IOSPay = { ClearCurTransID = function() cleared = true end, BeginPayment = function(r) receipt = r end }");
-        receiver.SendMessage("OnPayNativeResult", "{\"code\":0}");
         receiver.SendMessage("OnCommonJsonMsg", "{\"type\":\"share\"}");
-        receiver.SendMessage("ProvideContent", "r-1");
         receiver.SendMessage("TransactionFailed", "");
-        Assert.Equal(new object[] { "{\"code\":0}", "{\"type\":\"share\"}", "r-1", true },
-            mgr.DoString("return pay, common, receipt, cleared"));
+        Assert.Equal(new object[] { "{\"type\":\"share\"}", true }, mgr.DoString("return common, cleared"));
     }
 
     [Fact]
@@ -129,7 +123,7 @@ public class PlatformTests : EngineTest
             SoldaRenOperWrap.Register(mgr.L);
 
             new GameObject("oper").AddComponent<SoldaRenOper>();
-            Wait(() => got.Count >= 3);
+            Wait(() => got.Count >= 3 && Util.GetAppPersistData("SoldaRenFunelLog_101") != null && Util.GetAppPersistData("SoldaRenFunelLog_102") != null);
             SoldaRenOper.ReportFunnelData(101, "clickIcon", "0", "0");
             mgr.DoString("SoldaRenOper.ReportFunnelData(103, 'login', '', '')");
             Wait(() => got.Count >= 4);

@@ -37,6 +37,9 @@ namespace UnityEngine
         public static void SetGlobalTexture(string name, Texture value) { s_Globals[PropertyToID(name)] = value; }
         public static float GetGlobalFloat(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is float f ? f : 0f; }
         public static Vector4 GetGlobalVector(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is Vector4 f ? f : Vector4.zero; }
+        public static Color GetGlobalColor(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is Color f ? f : new Color(); }
+        public static void SetGlobalMatrix(string name, Matrix4x4 value) { s_Globals[PropertyToID(name)] = value; }
+        public static Matrix4x4 GetGlobalMatrix(string name) { object v; return s_Globals.TryGetValue(PropertyToID(name), out v) && v is Matrix4x4 f ? f : Matrix4x4.identity; }
         public static void EnableKeyword(string keyword) { s_Globals[PropertyToID("#" + keyword)] = true; }
         public static void DisableKeyword(string keyword) { s_Globals.Remove(PropertyToID("#" + keyword)); }
         public static bool IsKeywordEnabled(string keyword) { return s_Globals.ContainsKey(PropertyToID("#" + keyword)); }
@@ -59,6 +62,8 @@ namespace UnityEngine
         public void SetVector(int id, Vector4 value) { m_Values[id] = value; }
         public void SetTexture(string name, Texture value) { m_Values[Shader.PropertyToID(name)] = value; }
         public void SetTexture(int id, Texture value) { m_Values[id] = value; }
+        public void SetMatrix(string name, Matrix4x4 value) { m_Values[Shader.PropertyToID(name)] = value; }
+        public Matrix4x4 GetMatrix(string name) { return Get<Matrix4x4>(Shader.PropertyToID(name)); }
         public float GetFloat(string name) { return Get<float>(Shader.PropertyToID(name)); }
         public float GetFloat(int id) { return Get<float>(id); }
         public int GetInt(string name) { return (int)GetFloat(name); }
@@ -71,26 +76,10 @@ namespace UnityEngine
         public void Clear() { m_Values.Clear(); }
     }
 
-    public sealed class MaterialPropertyBlock
+    public sealed class MaterialPropertyBlock : PropertyStore
     {
-        readonly PropertyStore m_Store = new PropertyStore();
-        public void SetFloat(string name, float value) { m_Store.SetFloat(name, value); }
-        public void SetFloat(int id, float value) { m_Store.SetFloat(id, value); }
-        public void SetColor(string name, Color value) { m_Store.SetColor(name, value); }
-        public void SetColor(int id, Color value) { m_Store.SetColor(id, value); }
-        public void SetVector(string name, Vector4 value) { m_Store.SetVector(name, value); }
-        public void SetVector(int id, Vector4 value) { m_Store.SetVector(id, value); }
-        public void SetTexture(string name, Texture value) { m_Store.SetTexture(name, value); }
-        public void SetTexture(int id, Texture value) { m_Store.SetTexture(id, value); }
-        public float GetFloat(string name) { return m_Store.GetFloat(name); }
-        public float GetFloat(int id) { return m_Store.GetFloat(id); }
-        public Vector4 GetVector(string name) { return m_Store.GetVector(name); }
-        public Vector4 GetVector(int id) { return m_Store.GetVector(id); }
-        public Color GetColor(string name) { return m_Store.GetColor(name); }
-        public Color GetColor(int id) { return m_Store.GetColor(id); }
-        public bool isEmpty { get { return m_Store.m_Values.Count == 0; } }
-        public void Clear() { m_Store.Clear(); }
-        internal void CopyTo(MaterialPropertyBlock other) { foreach (var kv in m_Store.m_Values) other.m_Store.m_Values[kv.Key] = kv.Value; }
+        public bool isEmpty { get { return m_Values.Count == 0; } }
+        internal void CopyTo(MaterialPropertyBlock other) { foreach (var kv in m_Values) other.m_Values[kv.Key] = kv.Value; }
     }
 
     public class Material : Object
@@ -128,6 +117,8 @@ namespace UnityEngine
         public void SetVector(int id, Vector4 value) { m_Store.SetVector(id, value); }
         public void SetTexture(string name, Texture value) { m_Store.SetTexture(name, value); }
         public void SetTexture(int id, Texture value) { m_Store.SetTexture(id, value); }
+        public void SetMatrix(string name, Matrix4x4 value) { m_Store.SetMatrix(name, value); }
+        public Matrix4x4 GetMatrix(string name) { return m_Store.GetMatrix(name); }
         public float GetFloat(string name) { return m_Store.GetFloat(name); }
         public float GetFloat(int id) { return m_Store.GetFloat(id); }
         public int GetInt(string name) { return m_Store.GetInt(name); }
@@ -156,6 +147,8 @@ namespace UnityEngine
         public string sortingLayerName { get; set; } = "Default";
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
+        public int realtimeLightmapIndex { get; set; } = -1;
+        public Vector4 realtimeLightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
         public bool receiveShadows { get; set; } = true;
         public Rendering.ShadowCastingMode shadowCastingMode { get; set; } = Rendering.ShadowCastingMode.On;
         public Rendering.ReflectionProbeUsage reflectionProbeUsage { get; set; }
@@ -381,7 +374,7 @@ namespace UnityEngine
         }
     }
 
-    public class ParticleSystem : Component
+    public partial class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
         public bool isStopped { get { return !isPlaying; } }
@@ -397,6 +390,9 @@ namespace UnityEngine
         public float startSize { get; set; } = 1f;
         public Color startColor { get; set; } = Color.white;
         public bool playOnAwake { get; set; } = true;
+        public MainModule main { get { return new MainModule(this); } }
+        internal ParticleSystemSimulationSpace m_SimulationSpace;
+        internal Transform m_CustomSimulationSpace;
         public void Play() { Play(true); }
         public void Play(bool withChildren) { isPlaying = true; isPaused = false; }
         public void Stop() { Stop(true); }

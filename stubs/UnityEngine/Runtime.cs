@@ -51,7 +51,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
+        public static bool isDebugBuild { get; set; } = true;
         public static bool developerConsoleVisible { get; set; }
 
         internal static void Write(LogType type, string message, string stackTrace = "")
@@ -344,7 +344,7 @@ namespace UnityEngine
     /// </summary>
     public static class AssetLoader
     {
-        public static readonly List<Func<string, Type, Object>> Creators = new List<Func<string, Type, Object>>();
+        public static readonly List<Func<string, Type, Object>> Creators = new List<Func<string, Type, Object>> { AssetFiles.Create };
 
         public static Object Create(string file, Type type)
         {

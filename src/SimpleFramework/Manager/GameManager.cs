@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using UnityEngine;
 
 namespace SimpleFramework.Manager {
@@ -15,6 +17,60 @@ namespace SimpleFramework.Manager {
             DontDestroyOnLoad(gameObject);
             Debug.Log("GameManager boot, data path " + Application.dataPath);
             gameObject.AddComponent<DecompressManager>();
+            AppFacade.Instance.AddManager("ResourceManager", gameObject.AddComponent<ResourceManager>());
+            gameObject.AddComponent<UnityEngine.UI.Async.AsyncManager>();
+            AppFacade.Instance.AddManager("PanelManager", gameObject.AddComponent<PanelManager>());
+            LuaScriptMgr.OnUnknownGlobal = BindWrap;
+            new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
+            if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
+            if (Debug.isDebugBuild) CreateDebugConsole();
+            StartCoroutine(StartMain());
+        }
+
+        /// <summary>
+        /// The debug console and the parts its panels write to, closed until its gesture opens it;
+        /// a typed line runs when editing ends, and exceptions logged from now on show in it.
+        /// </summary>
+        static void CreateDebugConsole() {
+            GameObject go = new GameObject("DebugManager", typeof(RectTransform));
+            DontDestroyOnLoad(go);
+            DebugManager dm = go.AddComponent<DebugManager>();
+            Func<GameObject, string, GameObject> part = (p, n) => { GameObject c = new GameObject(n, typeof(RectTransform)); c.transform.SetParent(p.transform, false); return c; };
+            dm.backImage = go.AddComponent<UnityEngine.UI.Image>();
+            dm.backImage.enabled = false;
+            dm.debugPanel = part(go, "DebugPanel").transform;
+            dm.debugPanel.gameObject.SetActive(false);
+            dm.scriptInput = part(dm.debugPanel.gameObject, "ScriptInput").AddComponent<UnityEngine.UI.InputField>();
+            dm.scriptInput.onEndEdit.AddListener(s => dm.DoLuaScrpt());
+            dm.scriptOutput = part(part(dm.debugPanel.gameObject, "ScriptView"), "Output").AddComponent<UnityEngine.UI.Text>();
+            dm.StatePanel = part(dm.debugPanel.gameObject, "StatePanel");
+            dm.StateOutput = dm.StatePanel.AddComponent<UnityEngine.UI.Text>();
+            dm.DebugPanel = part(dm.debugPanel.gameObject, "DebugDataPanel");
+            dm.DebugOutput = dm.DebugPanel.AddComponent<UnityEngine.UI.Text>();
+            dm.ExceptionPanel = part(go, "ExceptionPanel");
+            dm.ExceptionContent = (RectTransform)part(dm.ExceptionPanel, "Content").transform;
+            dm.ExceptionOutput = dm.ExceptionContent.gameObject.AddComponent<UnityEngine.UI.Text>();
+            dm.logOut = part(dm.debugPanel.gameObject, "Log").AddComponent<UnityEngine.UI.Text>();
+            Application.LogCallback onLog = null;
+            onLog = (m, st, t) => { if (dm != null) dm.RegisterLogCallBack(m, st, t); else Application.logMessageReceived -= onLog; };
+            Application.logMessageReceived += onLog;
+        }
+
+        /// <summary>
+        /// Runs the entry script, lua/main.lua of the data folder, and calls its Main.
+        /// </summary>
+        IEnumerator StartMain() {
+            while (!DecompressManager.IsDone()) yield return null; // first-launch decompression comes first
+            LuaScriptMgr.Instance.DoFile("main");
+            LuaScriptMgr.Instance.GetLuaFunction("Main").Call();
+        }
+
+        /// <summary>
+        /// Binds a Wrap the first time a script names its type. Until LuaBinder joins the build,
+        /// the Wraps in it are named here.
+        /// </summary>
+        static void BindWrap(IntPtr L, string name) {
+            if (name == "EffectCamera") EffectCameraWrap.Register(L);
         }
     }
 }

@@ -33,6 +33,17 @@ namespace UnityEngine.UI
                 };
             }
         }
+
+        public bool Equals(ColorBlock other)
+        {
+            return normalColor == other.normalColor && highlightedColor == other.highlightedColor && pressedColor == other.pressedColor
+                && disabledColor == other.disabledColor && colorMultiplier == other.colorMultiplier && fadeDuration == other.fadeDuration;
+        }
+
+        public override bool Equals(object obj) { return obj is ColorBlock c && Equals(c); }
+        public override int GetHashCode() { return normalColor.GetHashCode() ^ pressedColor.GetHashCode() ^ colorMultiplier.GetHashCode(); }
+        public static bool operator ==(ColorBlock a, ColorBlock b) { return a.Equals(b); }
+        public static bool operator !=(ColorBlock a, ColorBlock b) { return !a.Equals(b); }
     }
 
     [Serializable]
@@ -532,6 +543,7 @@ namespace UnityEngine
         readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
+        public AnimatorCullingMode cullingMode { get; set; }
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public string currentState { get; private set; }
         public void Play(string stateName) { currentState = stateName; }
@@ -552,4 +564,6 @@ namespace UnityEngine
     }
 
     public class RuntimeAnimatorController : Object { }
+
+    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
 }
