@@ -103,7 +103,10 @@ public class LuaBridgeTests : EngineTest
     {
         Application.dataPath = Path.Combine(AppContext.BaseDirectory, "data");
         LuaScriptMgr.OnUnknownGlobal = null;
+        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(Application.persistentDataPath, "decompressed.record"), "1"); // unpacked at an earlier launch
         new GameObject("GameManager").AddComponent<SimpleFramework.Manager.GameManager>();
+        Host.RunFrames(2);
         Assert.Contains("Log: bound class: EffectCamera", Logs);
         Assert.Contains(Logs, l => l.EndsWith("EffectCamera class does not have a constructor function"));
         Assert.NotNull(LuaScriptMgr.Instance.GetLuaFunction("GameManager.OnMemoryWarning"));

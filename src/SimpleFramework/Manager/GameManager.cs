@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 namespace SimpleFramework.Manager {
@@ -15,6 +16,7 @@ namespace SimpleFramework.Manager {
         void Awake() {
             DontDestroyOnLoad(gameObject);
             Debug.Log("GameManager boot, data path " + Application.dataPath);
+            gameObject.AddComponent<DecompressManager>();
             AppFacade.Instance.AddManager("ResourceManager", gameObject.AddComponent<ResourceManager>());
             gameObject.AddComponent<UnityEngine.UI.Async.AsyncManager>();
             AppFacade.Instance.AddManager("PanelManager", gameObject.AddComponent<PanelManager>());
@@ -22,7 +24,7 @@ namespace SimpleFramework.Manager {
             new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
             if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
             if (Debug.isDebugBuild) CreateDebugConsole();
-            StartMain();
+            StartCoroutine(StartMain());
         }
 
         /// <summary>
@@ -57,7 +59,8 @@ namespace SimpleFramework.Manager {
         /// <summary>
         /// Runs the entry script, lua/main.lua of the data folder, and calls its Main.
         /// </summary>
-        void StartMain() {
+        IEnumerator StartMain() {
+            while (!DecompressManager.IsDone()) yield return null; // first-launch decompression comes first
             LuaScriptMgr.Instance.DoFile("main");
             LuaScriptMgr.Instance.GetLuaFunction("Main").Call();
         }
