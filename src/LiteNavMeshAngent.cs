@@ -51,6 +51,7 @@ public class LiteNavMeshAngent : MonoBehaviour
 
     public void SetDestination(Vector3 pos)
     {
+        _des = pos;
         if (debug)
         {
             Debug.LogError(pos.ToString());

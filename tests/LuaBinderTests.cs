@@ -12,7 +12,10 @@ public class LuaBinderTests : EngineTest
     public void AScriptGetsATypeOnFirstUseOnceAndAnUnknownNameStaysNil()
     {
         Application.dataPath = Path.Combine(AppContext.BaseDirectory, "data");
+        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(Application.persistentDataPath, "decompressed.record"), "1");
         new GameObject("GameManager").AddComponent<SimpleFramework.Manager.GameManager>();
+        Host.RunFrames(2);
         Assert.Contains(Logs, l => l.StartsWith("Log: made New Game Object"));
         LuaScriptMgr lua = LuaScriptMgr.Instance;
         object[] r = lua.DoString(@"
