@@ -34,12 +34,15 @@ namespace LuaInterface
         /// <summary>Calls the function with the arguments pushed as PushVarObject does; returns its results, or null if none.</summary>
         public object[] Call(params object[] args)
         {
-            int top = BeginPCall();
-            if (args != null) foreach (object arg in args) LuaScriptMgr.PushVarObject(mgr.L, arg);
-            PCall(top, args == null ? 0 : args.Length);
-            object[] ret = mgr.PopResults(top + 2);
-            EndPCall(top);
-            return ret;
+            lock (mgr.gate)
+            {
+                int top = BeginPCall();
+                if (args != null) foreach (object arg in args) LuaScriptMgr.PushVarObject(mgr.L, arg);
+                PCall(top, args == null ? 0 : args.Length);
+                object[] ret = mgr.PopResults(top + 2);
+                EndPCall(top);
+                return ret;
+            }
         }
 
         /// <summary>Pushes the error handler and the function; the arguments follow. Returns the stack top to give PCall and EndPCall.</summary>

@@ -32,6 +32,9 @@ public partial class LuaScriptMgr
     /// <summary>Number of collector steps run by StepGC.</summary>
     public int gcSteps;
 
+    /// <summary>Held while C# runs Lua code, so a collector step from the GC worker never runs beside it.</summary>
+    internal readonly object gate = new object();
+
     internal readonly Lua lua;
     internal readonly ConcurrentQueue<int> pendingUnrefs = new ConcurrentQueue<int>();
     readonly Dictionary<int, object> objects = new Dictionary<int, object>();
@@ -89,7 +92,7 @@ public partial class LuaScriptMgr
     // ---- running code ----
 
     /// <summary>Runs a chunk; returns its results (null if none). A Lua error throws LuaScriptException.</summary>
-    public object[] DoString(string chunk) { return DoString(chunk, null); }
+    public object[] DoString(string chunk) { lock (gate) return DoString(chunk, null); }
 
     object[] DoString(string chunk, string arg)
     {
@@ -102,7 +105,9 @@ public partial class LuaScriptMgr
     }
 
     /// <summary>Runs a script file of LuaRoot ("main" or "main.lua" -> LuaRoot/main.lua).</summary>
-    public object[] DoFile(string fileName)
+    public object[] DoFile(string fileName) { lock (gate) return RunFile(fileName); }
+
+    object[] RunFile(string fileName)
     {
         FlushUnrefs();
         string path = fileName.EndsWith(".lua") ? fileName : fileName + ".lua";
@@ -148,7 +153,9 @@ public partial class LuaScriptMgr
     }
 
     /// <summary>The function at a dotted path ("GameManager.OnMemoryWarning"), or null.</summary>
-    public LuaInterface.LuaFunction GetLuaFunction(string name)
+    public LuaInterface.LuaFunction GetLuaFunction(string name) { lock (gate) return FindFunction(name); }
+
+    LuaInterface.LuaFunction FindFunction(string name)
     {
         int top = lua.GetTop();
         PushBridge("resolve");
@@ -160,8 +167,11 @@ public partial class LuaScriptMgr
     /// <summary>One step of the incremental collector; the GC worker calls it while the main thread waits.</summary>
     public void StepGC()
     {
-        lua.GarbageCollector(LuaGC.Step, 0);
-        gcSteps++;
+        lock (gate)
+        {
+            lua.GarbageCollector(LuaGC.Step, 0);
+            gcSteps++;
+        }
     }
 
     internal void Unref(int reference) { lua.Unref(LuaRegistry.Index, reference); }
