@@ -19,6 +19,14 @@ public abstract class EngineTest : IDisposable
         Host.Reset();
         // LuaBinder binds each name once a process; each test's Lua state starts as a new process.
         LuaBinder.wrapList.Clear();
+        // So are the async sprites' registries: a bundle freed at frame 1300 of an earlier test would
+        // hold up the queue of this one, whose clock starts again at zero.
+        UnityEngine.UI.Async.AsyncManager._WaitClearList.Clear();
+        UnityEngine.UI.Async.AsyncManager._AsyncSpriteDic.Clear();
+        UnityEngine.UI.Async.AsyncManager._AsyncRefCountDic.Clear();
+        UnityEngine.UI.Async.AsyncManager._LoadedDependentDic.Clear();
+        UnityEngine.UI.Async.AsyncManager._UnLoadDependentDic.Clear();
+        UnityEngine.UI.Async.AsyncManager._AsyncModifierDic.Clear();
         _onLog = (condition, stack, type) => Logs.Add(type + ": " + condition);
         Application.logMessageReceived += _onLog;
     }
