@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Lua binding for UnityEngine.Behaviour: scripts get the class table, its type and equality; members come from its base.
+/// Lua binding for UnityEngine.Behaviour: scripts get the class table, its type and equality and
+/// enabled; other members come from its base.
 /// </summary>
 public class BehaviourWrap
 {
@@ -15,7 +16,10 @@ public class BehaviourWrap
 			new LuaMethod("__eq", Lua_Eq),
 		};
 
-		LuaField[] fields = new LuaField[0];
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("enabled", get_enabled, set_enabled),
+		};
 
 		LuaScriptMgr.RegisterLib(L, "UnityEngine.Behaviour", typeof(UnityEngine.Behaviour), regs, fields, typeof(UnityEngine.Component));
 	}
@@ -34,6 +38,46 @@ public class BehaviourWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_enabled(IntPtr L)
+	{
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		UnityEngine.Behaviour obj = (UnityEngine.Behaviour)o;
+
+		if (obj == null)
+		{
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+
+			if (types == LuaTypes.LUA_TTABLE)
+				LuaDLL.luaL_error(L, "unknown member name enabled");
+			else
+				LuaDLL.luaL_error(L, "attempt to index enabled on a nil value");
+		}
+
+		LuaScriptMgr.Push(L, obj.enabled);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_enabled(IntPtr L)
+	{
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		UnityEngine.Behaviour obj = (UnityEngine.Behaviour)o;
+
+		if (obj == null)
+		{
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+
+			if (types == LuaTypes.LUA_TTABLE)
+				LuaDLL.luaL_error(L, "unknown member name enabled");
+			else
+				LuaDLL.luaL_error(L, "attempt to index enabled on a nil value");
+		}
+
+		obj.enabled = LuaScriptMgr.GetBoolean(L, 3);
+		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

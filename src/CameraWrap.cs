@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Lua binding for UnityEngine.Camera: scripts get the class table, its type and equality; members come from its base.
+/// Lua binding for UnityEngine.Camera: scripts get the class table, its type and equality and the
+/// static main; other members come from its base.
 /// </summary>
 public class CameraWrap
 {
@@ -15,7 +16,11 @@ public class CameraWrap
 			new LuaMethod("__eq", Lua_Eq),
 		};
 
-		LuaField[] fields = new LuaField[0];
+		// main is static and read-only, read on the class table: Camera.main.
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("main", get_main, null),
+		};
 
 		LuaScriptMgr.RegisterLib(L, "UnityEngine.Camera", typeof(UnityEngine.Camera), regs, fields, typeof(UnityEngine.Behaviour));
 	}
@@ -33,6 +38,13 @@ public class CameraWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_main(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UnityEngine.Camera.main);
 		return 1;
 	}
 

@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Lua binding for SimpleFramework.LuaHelper: scripts get the class table, its type and equality; members come from its base.
+/// Lua binding for SimpleFramework.LuaHelper: scripts get the class table, its type and equality and
+/// the running resource and panel managers.
 /// </summary>
 public class SimpleFramework_LuaHelperWrap
 {
@@ -10,6 +11,8 @@ public class SimpleFramework_LuaHelperWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("GetResManager", GetResManager),
+			new LuaMethod("GetPanelManager", GetPanelManager),
 			new LuaMethod("New", _CreateLuaHelper),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -33,6 +36,24 @@ public class SimpleFramework_LuaHelperWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetResManager(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 0);
+		SimpleFramework.Manager.ResourceManager o = SimpleFramework.LuaHelper.GetResManager();
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetPanelManager(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 0);
+		SimpleFramework.Manager.PanelManager o = SimpleFramework.LuaHelper.GetPanelManager();
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 

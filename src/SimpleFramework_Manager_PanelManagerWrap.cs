@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Lua binding for SimpleFramework.Manager.PanelManager: scripts get the class table, its type and equality; members come from its base.
+/// Lua binding for SimpleFramework.Manager.PanelManager: scripts get the class table, its type and
+/// equality and CreatePanel; other members come from its base.
 /// </summary>
 public class SimpleFramework_Manager_PanelManagerWrap
 {
@@ -10,6 +11,7 @@ public class SimpleFramework_Manager_PanelManagerWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("CreatePanel", CreatePanel),
 			new LuaMethod("New", _CreatePanelManager),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -34,6 +36,19 @@ public class SimpleFramework_Manager_PanelManagerWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
+	}
+
+	/// <summary>(self, abName, assetName, func): func is called with the panel once it is made.</summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int CreatePanel(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 4);
+		SimpleFramework.Manager.PanelManager obj = (SimpleFramework.Manager.PanelManager)LuaScriptMgr.GetUnityObjectSelf(L, 1, "SimpleFramework.Manager.PanelManager");
+		string arg0 = LuaScriptMgr.GetLuaString(L, 2);
+		string arg1 = LuaScriptMgr.GetLuaString(L, 3);
+		LuaFunction arg2 = LuaScriptMgr.GetLuaFunction(L, 4);
+		obj.CreatePanel(arg0, arg1, arg2);
+		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

@@ -4,9 +4,9 @@ using System.Threading;
 using UnityEngine;
 
 /// <summary>
-/// Plays Unity's part for the game: points the Application paths at a data folder, makes the
-/// main camera and the boot object with GameManager, and runs frames until Application.Quit or
-/// the frame limit.
+/// Plays Unity's part for the game: points the Application paths at a data folder, names the
+/// project's layers, makes the main camera, the UI root canvas and the boot object with
+/// GameManager, and runs frames until Application.Quit or the frame limit.
 /// usage: Start [dataFolder] [frames]
 /// </summary>
 public static class Program
@@ -21,9 +21,14 @@ public static class Program
         Resources.RootPath = Path.Combine(data, "Resources");
         Directory.CreateDirectory(Application.persistentDataPath);
 
+        // The layers the project's settings name, at free indices (22 is EffectCamera's).
+        string[] layers = { "UIModel", "UIEffect", "NavMesh", "HUD", "Player" };
+        for (int i = 0; i < layers.Length; i++) LayerMask.SetLayerName(8 + i, layers[i]);
+
         GameObject cam = new GameObject("Main Camera");
         cam.tag = "MainCamera";
         cam.AddComponent<Camera>();
+        new GameObject("UI_Root", typeof(RectTransform), typeof(Canvas));
         GameObject boot = new GameObject("GameManager");
         boot.AddComponent<SimpleFramework.Manager.GameManager>();
 

@@ -8,5 +8,9 @@ namespace SimpleFramework {
         public static ResourceManager GetResManager() {
             return AppFacade.Instance.GetManager<ResourceManager>("ResourceManager");
         }
+
+        public static PanelManager GetPanelManager() {
+            return AppFacade.Instance.GetManager<PanelManager>("PanelManager");
+        }
     }
 }

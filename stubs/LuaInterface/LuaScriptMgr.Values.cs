@@ -344,6 +344,19 @@ public partial class LuaScriptMgr
         return o;
     }
 
+    /// <summary>A System.Type at index, or a string naming a type of the game or the engine ("UICardList").</summary>
+    public static Type GetTypeObject(IntPtr L, int index)
+    {
+        object o = GetLuaObject(L, index);
+        if (o is string s)
+        {
+            Predicate<Type> named = t => t.Name == s || t.FullName == s;
+            o = Array.Find(typeof(LuaScriptMgr).Assembly.GetTypes(), named) ?? Array.Find(typeof(UnityEngine.Object).Assembly.GetTypes(), named);
+        }
+        if (!(o is Type)) TypeError(L, index, "Type");
+        return (Type)o;
+    }
+
     public static T[] GetArrayObject<T>(IntPtr L, int index) { return (T[])GetArray(L, index, typeof(T)); }
 
     public static T[] GetArrayNumber<T>(IntPtr L, int index) { return (T[])GetArray(L, index, typeof(T)); }

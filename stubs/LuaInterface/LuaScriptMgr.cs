@@ -220,19 +220,22 @@ public partial class LuaScriptMgr
         RegisterLib(L, name, type, methods.ToArray(), fields.ToArray(), null);
     }
 
-    /// <summary>The name LuaBinder knows a type by: namespace and nesting joined with '_', without "UnityEngine_".</summary>
+    /// <summary>
+    /// The name LuaBinder knows a type by: namespace and nesting joined with '_', without
+    /// "UnityEngine_", nor "System_" but for System.Object ("Type", "System_Object").
+    /// </summary>
     static string Key(Type t)
     {
-        string prefix = t.DeclaringType != null ? Key(t.DeclaringType) : (t.Namespace == null || t.Namespace == "UnityEngine" ? null : t.Namespace.Replace('.', '_'));
+        string prefix = t.DeclaringType != null ? Key(t.DeclaringType) : (t.Namespace == null || t.Namespace == "UnityEngine" || (t.Namespace == "System" && t != typeof(object)) ? null : t.Namespace.Replace('.', '_'));
         return prefix == null ? t.Name : prefix + "_" + t.Name;
     }
 
-    // Every namespace and enclosing type of the game's and the engine's types, so that
+    // Every namespace and enclosing type of the game's and the engine's types, and System, so that
     // "UnityEngine.UI.Async" is a namespace table before any of its types is bound.
     static HashSet<string> Namespaces()
     {
         if (namespaces != null) return namespaces;
-        HashSet<string> set = new HashSet<string>();
+        HashSet<string> set = new HashSet<string> { "System" };
         foreach (Type t in typeof(LuaScriptMgr).Assembly.GetTypes().Concat(typeof(UnityEngine.Object).Assembly.GetTypes()))
         {
             string full = (t.FullName ?? "").Replace('+', '.');
