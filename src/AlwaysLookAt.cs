@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps its object turned toward the camera; scripts reach it by name.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class AlwaysLookAt : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The image part of a HUD mesh.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class HudImageMesh : HudMeshBase
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Lays out the HUD's elements.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class HudLayout : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// One element placed by HudLayout.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class HudLayoutElement : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Base of the HUD's mesh parts.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class HudMeshBase : MonoBehaviour
 {

@@ -36,8 +36,8 @@ public class LocalNotificationImpl
 	public static void CancelNotification(int id)
 	{
 		Init();
-		if (schedule.Remove(id))
-			plugin.CallStatic("CancelNotification", id);
+		schedule.Remove(id);
+		plugin.CallStatic("CancelNotification", id);
 	}
 
 	public static void ClearNotifications()

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// A component whose behaviour a Lua table supplies.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class LuaComponent : MonoBehaviour
 {

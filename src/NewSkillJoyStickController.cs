@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The skill joystick; scripts reach it by name.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class NewSkillJoyStickController : MonoBehaviour
 {

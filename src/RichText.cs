@@ -1,7 +1,7 @@
 using UnityEngine.UI;
 
 /// <summary>
-/// A text with rich markup; scripts reach it by name.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class RichText : Text
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves a mount through the air; scripts reach it by name.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class RideFlyAgent : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// What the minimap shows of a scene.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class TinyMapInfo : MonoBehaviour
 {

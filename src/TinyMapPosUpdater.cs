@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps a marker's place on the minimap.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class TinyMapPosUpdater : MonoBehaviour
 {

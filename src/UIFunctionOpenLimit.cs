@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Marks a UI function that opens at a later level.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class UIFunctionOpenLimit : MonoBehaviour
 {

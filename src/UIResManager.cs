@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the UI's shared resources.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class UIResManager : MonoBehaviour
 {

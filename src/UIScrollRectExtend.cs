@@ -1,7 +1,7 @@
 using UnityEngine.UI;
 
 /// <summary>
-/// A scroll view with the game's extensions; scripts reach it by name.
+/// A type the scripts can name; the first commit gives it no members of its own.
 /// </summary>
 public class UIScrollRectExtend : ScrollRect
 {

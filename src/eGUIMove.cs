@@ -1,5 +1,5 @@
 /// <summary>
-/// How a GUI element moves in; scripts reach it by name.
+/// A type the scripts can name; the first commit gives it no values.
 /// </summary>
 public enum eGUIMove
 {

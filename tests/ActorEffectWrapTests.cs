@@ -54,7 +54,8 @@ public class ActorEffectWrapTests : EngineTest
             "LocalNotificationImpl.CancelNotification(5) LocalNotificationImpl.CancelNotification(5) LocalNotificationImpl.ClearNotifications() return id");
         Assert.Equal(5.0, r[0]);
         Assert.Equal(2, AndroidJavaObject.Calls.FindAll(c => c.EndsWith(".SetRepeatingNotification")).Count);
-        Assert.Equal(2, AndroidJavaObject.Calls.FindAll(c => c.EndsWith(".CancelNotification")).Count);
+        // Every cancel reaches the device, also for an id this process no longer holds.
+        Assert.Equal(3, AndroidJavaObject.Calls.FindAll(c => c.EndsWith(".CancelNotification")).Count);
     }
 
     [Fact]

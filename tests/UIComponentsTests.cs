@@ -199,6 +199,7 @@ public class UIComponentsTests : EngineTest
     public void EffectNodeEndsWhenItsLifeTimeIsUpInGameOrRealTime()
     {
         UIEffectNode node = UI<UIEffectNode>("fx", new Vector2(10f, 10f));
+        AppFacade.Instance.AddManager("ResourceManager", node.gameObject.AddComponent<SimpleFramework.Manager.ResourceManager>());
         Bind(UnityEngine_UI_UIEffectNodeWrap.Register);
         Lua(@"item = { ended = 0 }
             function item:OnEffectEnd() self.ended = self.ended + 1 end

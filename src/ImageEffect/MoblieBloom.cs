@@ -3,7 +3,7 @@ using UnityEngine;
 namespace ImageEffect
 {
     /// <summary>
-    /// The mobile bloom image effect; scripts reach it by name.
+    /// A type the scripts can name; the first commit gives it no members of its own.
     /// </summary>
     public class MoblieBloom : MonoBehaviour
     {

@@ -1,6 +1,6 @@
 namespace SimpleFramework {
     /// <summary>
-    /// A buffer of bytes for network messages; scripts reach it by name.
+    /// A type the scripts can name; the first commit gives it no members of its own.
     /// </summary>
     public class ByteBuffer {
     }

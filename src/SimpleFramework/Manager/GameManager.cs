@@ -24,18 +24,20 @@ namespace SimpleFramework.Manager {
             new LuaScriptMgr().LuaRoot = Application.dataPath + "/lua";
             if (Camera.main != null) Camera.main.gameObject.AddComponent<LuaGCAsync>();
             if (Debug.isDebugBuild) CreateDebugConsole();
+            CreateMessageBox();
             StartCoroutine(StartMain());
         }
 
         /// <summary>
-        /// The debug console and the parts its panels write to, closed until its gesture opens it;
-        /// a typed line runs when editing ends, and exceptions logged from now on show in it.
+        /// The debug console and the parts its panels write to, closed until its gesture opens it,
+        /// with its state, debug-data and exception panels closed and a button for each of its
+        /// actions; a typed line runs when editing ends, and exceptions logged from now on show in it.
         /// </summary>
         static void CreateDebugConsole() {
             GameObject go = new GameObject("DebugManager", typeof(RectTransform));
             DontDestroyOnLoad(go);
             DebugManager dm = go.AddComponent<DebugManager>();
-            Func<GameObject, string, GameObject> part = (p, n) => { GameObject c = new GameObject(n, typeof(RectTransform)); c.transform.SetParent(p.transform, false); return c; };
+            Func<GameObject, string, GameObject> part = Part;
             dm.backImage = go.AddComponent<UnityEngine.UI.Image>();
             dm.backImage.enabled = false;
             dm.debugPanel = part(go, "DebugPanel").transform;
@@ -51,9 +53,51 @@ namespace SimpleFramework.Manager {
             dm.ExceptionContent = (RectTransform)part(dm.ExceptionPanel, "Content").transform;
             dm.ExceptionOutput = dm.ExceptionContent.gameObject.AddComponent<UnityEngine.UI.Text>();
             dm.logOut = part(dm.debugPanel.gameObject, "Log").AddComponent<UnityEngine.UI.Text>();
+            dm.StatePanel.SetActive(false);
+            dm.DebugPanel.SetActive(false);
+            dm.ExceptionPanel.SetActive(false);
+            AddButton(dm.debugPanel.gameObject, "ClearOutPutBtn", "Clear", dm.ClearOutPut);
+            AddButton(dm.debugPanel.gameObject, "StateBtn", "State", dm.ChangeState);
+            AddButton(dm.debugPanel.gameObject, "DebugDataBtn", "Debug", dm.ChangeDebugState);
+            AddButton(dm.debugPanel.gameObject, "MasterToolsBtn", "GM", dm.OpenMasterTools);
+            AddButton(dm.debugPanel.gameObject, "ClearLogBtn", "Clear Log", dm.ClearLog);
+            AddButton(dm.ExceptionPanel, "ClearExceptionBtn", "Close", dm.ClearExceptionData);
             Application.LogCallback onLog = null;
             onLog = (m, st, t) => { if (dm != null) dm.RegisterLogCallBack(m, st, t); else Application.logMessageReceived -= onLog; };
             Application.logMessageReceived += onLog;
+        }
+
+        /// <summary>
+        /// The message box the first scene holds, closed until shown: title, message and the OK,
+        /// Cancel and Confirm buttons, each wired to its handler; only OK shows before a type
+        /// picks the buttons.
+        /// </summary>
+        static void CreateMessageBox() {
+            GameObject go = new GameObject("TLMessageBox", typeof(RectTransform));
+            DontDestroyOnLoad(go);
+            TLMessageBox box = go.AddComponent<TLMessageBox>();
+            box._transform = (RectTransform)go.transform;
+            Part(Part(go, "TitleBack"), "Title").AddComponent<UnityEngine.UI.Text>();
+            Part(Part(go, "MsgBack"), "Msg").AddComponent<UnityEngine.UI.Text>();
+            AddButton(go, "OkBtn", "OK", box.OnOkBtnClick);
+            AddButton(go, "CancelBtn", "Cancel", box.OnCancelBtnClick).SetActive(false);
+            AddButton(go, "ConfirmBtn", "OK", box.OnConfirmBtnClick).SetActive(false);
+            go.SetActive(false);
+        }
+
+        /// <summary>A plain UI object named n under p.</summary>
+        static GameObject Part(GameObject p, string n) {
+            GameObject c = new GameObject(n, typeof(RectTransform));
+            c.transform.SetParent(p.transform, false);
+            return c;
+        }
+
+        /// <summary>A button named n under p, labelled by its Text child, that calls onClick when pressed.</summary>
+        static GameObject AddButton(GameObject p, string n, string label, UnityEngine.Events.UnityAction onClick) {
+            GameObject b = Part(p, n);
+            b.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(onClick);
+            Part(b, "Text").AddComponent<UnityEngine.UI.Text>().text = label;
+            return b;
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace SimpleFramework.Manager {
     /// <summary>
-    /// One of the game's managers; scripts reach it by name.
+    /// A type the scripts can name; the first commit gives it no members of its own.
     /// </summary>
     public class LevelLoadManager : MonoBehaviour {
     }

@@ -4,8 +4,9 @@ using UnityEngine.EventSystems;
 namespace UnityEngine.UI
 {
     /// <summary>
-    /// A UI node that shows an effect (the prefab ABName under ABPath) for LifeTime seconds, in game
-    /// time when TimeScale is set, else in real time; LifeTime 0 keeps it. When the time is up the
+    /// A UI node that shows an effect (the prefab ABName of the bundle ABPath, loaded through the
+    /// resource manager) for LifeTime seconds, in game time when TimeScale is set, else in real
+    /// time; LifeTime 0 keeps it. When the time is up the
     /// node hides and calls OnEffectEnd(item) on its Lua item, if the item has one. RelateDepth
     /// draws it that many orders above its parent canvas.
     /// </summary>
@@ -29,11 +30,19 @@ namespace UnityEngine.UI
             EffectID = id;
             ABPath = abPath;
             ABName = abName;
-            if (m_Effect != null) Destroy(m_Effect);
-            GameObject prefab = Resources.Load<GameObject>(abPath + "/" + abName);
-            m_Effect = prefab != null ? Instantiate(prefab, transform) : null;
-            SetEffectScale(LocalScale);
-            SetRelateDepth(RelateDepth);
+            SimpleFramework.LuaHelper.GetResManager().LoadAssetObjectEx(abPath, abName, delegate (GameObject effect)
+            {
+                if (this == null)
+                {
+                    Destroy(effect);
+                    return;
+                }
+                if (m_Effect != null) Destroy(m_Effect);
+                m_Effect = effect;
+                effect.transform.SetParent(transform, false);
+                SetEffectScale(LocalScale);
+                SetRelateDepth(RelateDepth);
+            });
         }
 
         public void SetEffectData(int id, string abPath, string abName, float lifeTime, bool timeScale)

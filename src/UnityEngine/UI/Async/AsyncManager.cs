@@ -469,8 +469,8 @@ namespace UnityEngine.UI.Async
         /// </summary>
         public static string GetCachedWWWName(string url)
         {
-            int start = (url.Substring(0, url.Length / 2)).GetHashCode();
-            int end = (url.Substring(url.Length / 2)).GetHashCode();
+            int start = System.Convert.ToInt32(TL_MD5.Encrypt(url.Substring(0, url.Length / 2), 32).Substring(0, 8), 16);
+            int end = System.Convert.ToInt32(TL_MD5.Encrypt(url.Substring(url.Length / 2), 32).Substring(0, 8), 16);
             int len = url.Length;
             return string.Format("{0:X8}{1:X8}{0:X4}", start, end, len).ToLower();
         }
