@@ -57,9 +57,9 @@ public class ScriptsReachSceneTests : EngineTest
         LuaScriptMgr.OnUnknownGlobal = LuaBinder.Bind;
         MainCamera();
         object[] r = lua.DoString(@"
-            local Object = System.Object
+            local Object, Type = System.Object, System.Type
             local cardType = UICardList.GetClassType()
-            local GameObject, Type = UnityEngine.GameObject, System.Type
+            local GameObject = UnityEngine.GameObject
             local root, child = GameObject.New(), GameObject.New()
             root.name = 'root'
             child.transform:SetParent(root.transform)

@@ -374,7 +374,8 @@ local function member(cls, k, acc)
   end
 end
 
--- a name missing from _G or from a namespace or class table: ask the binder, then look again
+-- a name missing from _G or from a namespace or class table: ask the binder (System's types but
+-- System.Object are known by their bare names, as UnityEngine's are), then look again
 local nsmeta = {}
 local function miss(t, k)
   if type(k) ~= 'string' then return nil end
@@ -382,6 +383,7 @@ local function miss(t, k)
   local full = path and (path .. '.' .. k) or k
   cbind((full:gsub('%.', '_')))
   if full:sub(1, 12) == 'UnityEngine.' then cbind((full:sub(13):gsub('%.', '_'))) end
+  if full:sub(1, 7) == 'System.' then cbind((full:sub(8):gsub('%.', '_'))) end
   local v = rawget(t, k)
   if v == nil and namespaces[full] then
     v = setmetatable({}, nsmeta)
