@@ -53,7 +53,7 @@ public class UIParticleTests : EngineTest
         Assert.True(mr.sharedMaterial.IsKeywordEnabled("UNITY_UI_RECTCLIP"));
         Assert.Equal(new Vector4(-2f, -1f, 2f, 1f), mr.sharedMaterial.GetVector("_ClipRect"));
         Assert.True(trail.sharedMaterial.IsKeywordEnabled("UNITY_UI_RECTCLIP"));
-        Assert.False(trail.sharedMaterial.HasProperty("_ClipRect"));
+        Assert.Equal(new Vector4(-2f, -1f, 2f, 1f), trail.sharedMaterial.GetVector("_ClipRect"));
 
         upr.RelativeSortingOrder = 3;
         Assert.Equal(13, mr.sortingOrder);

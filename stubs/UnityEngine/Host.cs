@@ -1,7 +1,7 @@
 // Engine stand-in: the frame loop that Unity's player runs. A host program or a test calls
 // Host.RunFrames(n); each frame runs Start, Update, Invoke timers, coroutines, LateUpdate, the
-// cameras' OnPreCull/OnPostRender, end-of-frame coroutines and the destroy queue, with the
-// messages found by name as Unity finds them.
+// cameras' OnPreCull/OnPostRender/OnRenderImage, renderers' OnBecameVisible/OnBecameInvisible,
+// end-of-frame coroutines and the destroy queue, with the messages found by name as Unity finds them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -96,15 +96,44 @@ namespace UnityEngine
                 {
                     if (c is MonoBehaviour mb && Runs(mb)) Call(mb, "OnPreCull");
                 }
+                if (cam == cams[0]) UpdateVisibility(true);
                 foreach (Component c in cam.gameObject.m_Components.ToArray())
                 {
                     if (c is MonoBehaviour mb && Runs(mb)) Call(mb, "OnPostRender");
                 }
+                // Each image effect gets the image the one before it wrote, as in Unity.
+                RenderTexture source = null;
+                foreach (Component c in cam.gameObject.m_Components.ToArray())
+                {
+                    if (!(c is MonoBehaviour mb) || !Runs(mb) || FindMethod(mb.GetType(), "OnRenderImage", 2) == null) continue;
+                    source = source ?? new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                    RenderTexture destination = new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                    Call(mb, "OnRenderImage", source, destination);
+                    source = destination;
+                }
             }
+            if (cams.Count == 0) UpdateVisibility(false);
             Camera.current = null;
         }
 
-        internal static MethodInfo FindMethod(Type type, string name)
+        /// <summary>
+        /// A renderer is drawn while it is enabled on an active object and a camera renders; its
+        /// object's behaviours get OnBecameVisible when that starts and OnBecameInvisible when it ends.
+        /// </summary>
+        static void UpdateVisibility(bool rendering)
+        {
+            foreach (GameObject go in GameObject.s_All.ToArray())
+            {
+                foreach (Component c in go.m_Components.ToArray())
+                {
+                    if (!(c is Renderer r) || r.m_Destroyed || r.m_Drawn == (rendering && r.isVisible)) continue;
+                    r.m_Drawn = !r.m_Drawn;
+                    if (go.activeInHierarchy) go.SendMessage(r.m_Drawn ? "OnBecameVisible" : "OnBecameInvisible", null, SendMessageOptions.DontRequireReceiver);
+                }
+            }
+        }
+
+        internal static MethodInfo FindMethod(Type type, string name, int parameters = 1)
         {
             Dictionary<string, MethodInfo> map;
             if (!s_Methods.TryGetValue(type, out map))
@@ -113,29 +142,31 @@ namespace UnityEngine
                 s_Methods[type] = map;
             }
             MethodInfo m;
-            if (map.TryGetValue(name, out m)) return m;
+            string key = parameters == 1 ? name : name + "/" + parameters;
+            if (map.TryGetValue(key, out m)) return m;
             for (Type t = type; t != null && m == null; t = t.BaseType)
             {
                 foreach (MethodInfo mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (mi.Name == name && mi.GetParameters().Length <= 1 && !mi.ContainsGenericParameters)
+                    if (mi.Name == name && mi.GetParameters().Length <= parameters && !mi.ContainsGenericParameters)
                     {
                         if (m == null || mi.GetParameters().Length == 0) m = mi;
                     }
                 }
             }
-            map[name] = m;
+            map[key] = m;
             return m;
         }
 
         /// <summary>Calls a message by name if the behaviour has it; an exception is logged as Unity logs it.</summary>
-        internal static bool Call(MonoBehaviour mb, string message, object arg = null)
+        internal static bool Call(MonoBehaviour mb, string message, object arg = null, object arg2 = null)
         {
-            MethodInfo m = FindMethod(mb.GetType(), message);
+            MethodInfo m = FindMethod(mb.GetType(), message, arg2 == null ? 1 : 2);
             if (m == null) return false;
             try
             {
-                object r = m.Invoke(mb, m.GetParameters().Length == 0 ? s_NoArgs : new[] { arg });
+                int n = m.GetParameters().Length;
+                object r = m.Invoke(mb, n == 0 ? s_NoArgs : n == 1 ? new[] { arg } : new[] { arg, arg2 });
                 if (r is IEnumerator e && m.ReturnType == typeof(IEnumerator)) StartCoroutine(mb, e, message);
             }
             catch (TargetInvocationException ex)
@@ -202,6 +233,19 @@ namespace UnityEngine
                     Disable(b);
                     if (b is MonoBehaviour m2) StopAllCoroutines(m2);
                 }
+            }
+        }
+
+        /// <summary>OnTransformParentChanged to the moved hierarchy, and OnCanvasHierarchyChanged when its canvas changed.</summary>
+        internal static void OnParentChanged(GameObject go, bool canvasChanged)
+        {
+            List<Component> comps = new List<Component>();
+            Collect(go, comps);
+            foreach (Component c in comps)
+            {
+                if (!(c is MonoBehaviour mb) || mb.m_Destroyed) continue;
+                Call(mb, "OnTransformParentChanged");
+                if (canvasChanged) Call(mb, "OnCanvasHierarchyChanged");
             }
         }
 

@@ -22,7 +22,8 @@ namespace UnityEngine
 
         public int GetInstanceID() { return m_InstanceID; }
 
-        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
+        // A component made with new, not added to an object, is null as in Unity.
+        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed || (o is Component c && c.m_GameObject == null); }
 
         public static bool operator ==(Object a, Object b)
         {
@@ -93,12 +94,13 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
 
+        /// <summary>The copy is under its parent before it wakes, as in Unity.</summary>
         public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
         {
-            Object clone = Instantiate(original);
-            Transform t = (clone as GameObject)?.transform ?? (clone as Component)?.transform;
-            if (t != null && parent != null) t.SetParent(parent, instantiateInWorldSpace);
-            return clone;
+            GameObject g = original as GameObject ?? (original as Component)?.gameObject;
+            if (parent == null || IsNull(g)) return Instantiate(original);
+            GameObject go = g.Clone(parent, instantiateInWorldSpace);
+            return original is Component c ? go.GetComponent(c.GetType()) : go;
         }
 
         public static Object Instantiate(Object original)
@@ -117,7 +119,58 @@ namespace UnityEngine
             return copy;
         }
 
-        internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
+        /// <summary>
+        /// A new object of this type (its field initializers run) given the fields Unity serializes:
+        /// the stand-in's own, and in scripts the public or [SerializeField] ones, not [NonSerialized]
+        /// nor readonly, of a serializable type. Arrays, lists and [Serializable] class values are
+        /// copied too, so no two copies share them.
+        /// </summary>
+        internal Object SerializedCopy()
+        {
+            Object copy = (Object)Activator.CreateInstance(GetType(), true);
+            CopyFields(this, copy, typeof(Component), 0);
+            return copy;
+        }
+
+        static void CopyFields(object from, object to, Type stop, int depth)
+        {
+            for (Type t = from.GetType(); t != stop && t != null; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    bool saved = t.Assembly == typeof(Object).Assembly || f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+                    if (saved && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && Serializable(f.FieldType)) f.SetValue(to, CopyValue(f.GetValue(from), depth));
+                }
+            }
+        }
+
+        static bool Serializable(Type t)
+        {
+            if (t.IsArray) return t.GetArrayRank() == 1 && Serializable(t.GetElementType());
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Serializable(t.GetGenericArguments()[0]);
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
+            if (t.IsValueType && t.Assembly == typeof(Object).Assembly) return true;
+            return t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract && t.Assembly != typeof(object).Assembly && !typeof(Delegate).IsAssignableFrom(t);
+        }
+
+        static object CopyValue(object v, int depth)
+        {
+            if (v == null || v is string || v is Object || v.GetType().IsValueType) return v;
+            // Unity stops serializing nested class values ten levels down.
+            if (depth > 10) return null;
+            if (v is IList list)
+            {
+                IList r = v is Array a ? Array.CreateInstance(a.GetType().GetElementType(), a.Length) : (IList)Activator.CreateInstance(v.GetType());
+                for (int i = 0; i < list.Count; i++)
+                {
+                    if (r.IsFixedSize) r[i] = CopyValue(list[i], depth); else r.Add(CopyValue(list[i], depth));
+                }
+                return r;
+            }
+            object copy = Activator.CreateInstance(v.GetType(), true);
+            CopyFields(v, copy, null, depth + 1);
+            return copy;
+        }
 
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 
@@ -438,11 +491,19 @@ namespace UnityEngine
         /// Copies the hierarchy and its components; fields that point into the copied hierarchy are
         /// pointed at the copies, as Unity's Instantiate does.
         /// </summary>
-        internal GameObject Clone()
+        internal GameObject Clone(Transform parent = null, bool worldPositionStays = false)
         {
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CloneTree(map, null);
             copy.name = name + "(Clone)";
+            if (parent != null)
+            {
+                bool activeSelf = copy.m_ActiveSelf;
+                copy.m_ActiveSelf = false;
+                if (worldPositionStays) { copy.m_Transform.SetPositionAndRotation(m_Transform.position, m_Transform.rotation); copy.m_Transform.localScale = m_Transform.lossyScale; }
+                copy.m_Transform.SetParent(parent, worldPositionStays);
+                copy.m_ActiveSelf = activeSelf;
+            }
             foreach (Object o in map.Values)
             {
                 if (o is Component c && !(c is Transform)) RemapFields(c, map);
@@ -465,7 +526,7 @@ namespace UnityEngine
             foreach (Component c in m_Components)
             {
                 if (c is Transform || c.m_Destroyed) continue;
-                Component cc = (Component)c.ShallowCopy();
+                Component cc = (Component)c.SerializedCopy();
                 cc.m_GameObject = go;
                 cc.ResetInstanceState();
                 go.m_Components.Add(cc);
@@ -483,9 +544,17 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
+                    Object mapped;
+                    Type item = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType ? f.FieldType.GetGenericArguments()[0] : null;
+                    if (item != null && typeof(Object).IsAssignableFrom(item) && f.GetValue(c) is IList list)
+                    {
+                        for (int i = 0; i < list.Count; i++)
+                        {
+                            if (list[i] is Object e && map.TryGetValue(e, out mapped)) list[i] = mapped;
+                        }
+                    }
                     if (!typeof(Object).IsAssignableFrom(f.FieldType)) continue;
                     Object v = f.GetValue(c) as Object;
-                    Object mapped;
                     if (!ReferenceEquals(v, null) && map.TryGetValue(v, out mapped)) f.SetValue(c, mapped);
                 }
             }

@@ -105,8 +105,9 @@ namespace UnityEngine
         public Vector2 mainTextureScale { get; set; } = Vector2.one;
         public string[] shaderKeywords { get { return new List<string>(m_Keywords).ToArray(); } set { m_Keywords.Clear(); m_Keywords.UnionWith(value); } }
 
-        public bool HasProperty(string name) { return m_Store.m_Values.ContainsKey(Shader.PropertyToID(name)); }
-        public bool HasProperty(int id) { return m_Store.m_Values.ContainsKey(id); }
+        /// <summary>A stand-in shader can't tell what it declares: a material with a shader has every property.</summary>
+        public bool HasProperty(string name) { return HasProperty(Shader.PropertyToID(name)); }
+        public bool HasProperty(int id) { return shader != null || m_Store.m_Values.ContainsKey(id); }
         public void SetFloat(string name, float value) { m_Store.SetFloat(name, value); }
         public void SetFloat(int id, float value) { m_Store.SetFloat(id, value); }
         public void SetInt(string name, int value) { m_Store.SetInt(name, value); }
@@ -139,6 +140,7 @@ namespace UnityEngine
         Material[] m_SharedMaterials = new Material[0];
         MaterialPropertyBlock m_Block;
         bool m_Enabled = true;
+        [System.NonSerialized] internal bool m_Drawn;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }

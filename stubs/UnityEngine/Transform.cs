@@ -44,6 +44,7 @@ namespace UnityEngine
             Quaternion rot = rotation;
             Vector3 scale = lossyScale;
             bool wasActive = m_GameObject != null && m_GameObject.activeInHierarchy;
+            Transform old = m_Parent;
             if (m_Parent != null) m_Parent.m_Children.Remove(this);
             m_Parent = p;
             if (p != null) p.m_Children.Add(this);
@@ -56,6 +57,7 @@ namespace UnityEngine
             }
             bool nowActive = m_GameObject != null && m_GameObject.activeInHierarchy;
             if (wasActive != nowActive) Host.OnHierarchyActiveChanged(m_GameObject, nowActive);
+            if (old != p && nowActive) Host.OnParentChanged(m_GameObject, old?.GetComponentInParent<Canvas>() != p?.GetComponentInParent<Canvas>());
         }
 
         static float Div(float a, float b) { return b == 0f ? a : a / b; }

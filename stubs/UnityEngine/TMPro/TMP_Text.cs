@@ -173,8 +173,38 @@ namespace TMPro
         }
 
         public Vector2 GetPreferredValues() { return GetPreferredValues(m_text); }
-        public Vector2 GetPreferredValues(float width, float height) { return GetPreferredValues(m_text); }
-        public Vector2 GetPreferredValues(string text, float width, float height) { return GetPreferredValues(text); }
+        public Vector2 GetPreferredValues(float width, float height) { return GetPreferredValues(m_text, width, height); }
+
+        /// <summary>With word wrapping the text is first laid out at that width.</summary>
+        public Vector2 GetPreferredValues(string text, float width, float height)
+        {
+            return GetPreferredValues(enableWordWrapping && width > 0f ? Wrap(Parse(text), width) : text);
+        }
+
+        /// <summary>Breaks lines longer than width at their last space, or before the character that overflows.</summary>
+        string Wrap(string s, float width)
+        {
+            StringBuilder sb = new StringBuilder();
+            int lineStart = 0, space = -1;
+            float x = 0f;
+            foreach (char c in s)
+            {
+                if (c != '\n' && c != ' ' && x + Advance(c) > width && sb.Length > lineStart)
+                {
+                    if (space < lineStart) sb.Append('\n'); else sb[space] = '\n';
+                    lineStart = space < lineStart ? sb.Length : space + 1;
+                    x = 0f;
+                    for (int i = lineStart; i < sb.Length; i++) x += Advance(sb[i]);
+                }
+                if (c == ' ') space = sb.Length;
+                sb.Append(c);
+                x += Advance(c);
+                if (c == '\n') { lineStart = sb.Length; x = 0f; }
+            }
+            return sb.ToString();
+        }
+
+        float Advance(char c) { return (c >= 0x2E80 ? m_fontSize : m_fontSize * 0.5f) + characterSpacing; }
 
         public Vector2 GetPreferredValues(string text)
         {
@@ -183,7 +213,7 @@ namespace TMPro
             foreach (string line in lines)
             {
                 float lw = 0f;
-                foreach (char c in line) lw += (c >= 0x2E80 ? m_fontSize : m_fontSize * 0.5f) + characterSpacing;
+                foreach (char c in line) lw += Advance(c);
                 if (lw > w) w = lw;
             }
             return new Vector2(w, lines.Length * m_fontSize);
