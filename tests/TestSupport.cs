@@ -27,6 +27,9 @@ public abstract class EngineTest : IDisposable
         UnityEngine.UI.Async.AsyncManager._LoadedDependentDic.Clear();
         UnityEngine.UI.Async.AsyncManager._UnLoadDependentDic.Clear();
         UnityEngine.UI.Async.AsyncManager._AsyncModifierDic.Clear();
+        UnityEngine.UI.Async.AsyncManager.CustomSprites.Clear();
+        UnityEngine.UI.Async.AsyncManager.RunningCoroutines.Clear();
+        UnityEngine.UI.Async.AsyncManager.RequestCatch.Clear();
         _onLog = (condition, stack, type) => Logs.Add(type + ": " + condition);
         Application.logMessageReceived += _onLog;
     }
