@@ -18,7 +18,8 @@ public static class Program
         Application.dataPath = data;
         Application.streamingAssetsPath = Path.Combine(data, "StreamingAssets");
         Application.persistentDataPath = Path.Combine(data, "persistent");
-        Resources.RootPath = Path.Combine(data, "Resources");
+        // Resources ship inside the player: a data folder without its own uses the start's.
+        Resources.RootPath = Path.Combine(Directory.Exists(Path.Combine(data, "Resources")) ? data : Path.Combine(AppContext.BaseDirectory, "data"), "Resources");
         Directory.CreateDirectory(Application.persistentDataPath);
 
         // The layers the project's settings name, at free indices (22 is EffectCamera's).

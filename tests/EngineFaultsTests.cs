@@ -84,10 +84,13 @@ public class EngineFaultsTests : DataFolderTest
     public void AnAnimatorSwitchedOffAtStartRunsWhileItsRendererIsShown()
     {
         MainCamera();
-        GameObject npc = new GameObject("npc");
-        MeshRenderer mr = npc.AddComponent<MeshRenderer>();
-        Animator animator = npc.AddComponent<Animator>();
-        npc.AddComponent<HideUnuseCom>()._ifDisableInStart = true;
+        // Copied by the resource manager's coroutine, mid-frame, as the game makes its objects.
+        Write("persistent/npc/npc.prefab", "MeshRenderer\nAnimator\nHideUnuseCom\nHideUnuseCom._ifDisableInStart: true\n");
+        GameObject npc = null;
+        Res.LoadAssetObjectEx("npc", "npc", go => npc = go);
+        while (npc == null) Host.RunFrames(1);
+        MeshRenderer mr = npc.GetComponent<MeshRenderer>();
+        Animator animator = npc.GetComponent<Animator>();
         Host.RunFrames(1);
         Assert.True(animator.enabled);
         mr.enabled = false;

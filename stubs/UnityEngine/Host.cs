@@ -1,5 +1,6 @@
 // Engine stand-in: the frame loop that Unity's player runs. A host program or a test calls
-// Host.RunFrames(n); each frame runs Start, Update, Invoke timers, coroutines, LateUpdate, the
+// Host.RunFrames(n); each frame runs Start, Update, Invoke timers, coroutines, Start of what those
+// made, LateUpdate, the
 // cameras' OnPreCull/OnPostRender/OnRenderImage, renderers' OnBecameVisible/OnBecameInvisible,
 // end-of-frame coroutines and the destroy queue, with the messages found by name as Unity finds them.
 using System;
@@ -56,6 +57,22 @@ namespace UnityEngine
         public static void Step()
         {
             Time.Advance(FrameTime);
+            RunStarts();
+            CallAll("Update");
+            RunInvokes();
+            RunCoroutines(false);
+            // What Update and coroutines made starts before LateUpdate and the render, as in Unity.
+            RunStarts();
+            CallAll("LateUpdate");
+            UI.CanvasUpdateRegistry.PerformUpdate();
+            Render();
+            RunCoroutines(true);
+            RunDestroyQueue();
+            Input.EndFrame();
+        }
+
+        static void RunStarts()
+        {
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
                 if (!mb.m_Started && Runs(mb))
@@ -64,15 +81,6 @@ namespace UnityEngine
                     Call(mb, "Start");
                 }
             }
-            CallAll("Update");
-            RunInvokes();
-            RunCoroutines(false);
-            CallAll("LateUpdate");
-            UI.CanvasUpdateRegistry.PerformUpdate();
-            Render();
-            RunCoroutines(true);
-            RunDestroyQueue();
-            Input.EndFrame();
         }
 
         static bool Runs(MonoBehaviour mb) { return !mb.m_Destroyed && mb.enabled && mb.gameObject.activeInHierarchy; }
