@@ -1,8 +1,8 @@
 // Engine stand-in: the frame loop that Unity's player runs. A host program or a test calls
 // Host.RunFrames(n); each frame runs Start, Update, Invoke timers, coroutines, Start of what those
-// made, LateUpdate, the
-// cameras' OnPreCull/OnPostRender/OnRenderImage, renderers' OnBecameVisible/OnBecameInvisible,
-// end-of-frame coroutines and the destroy queue, with the messages found by name as Unity finds them.
+// made, LateUpdate, the cameras' OnPreCull/OnPostRender/OnRenderImage, renderers'
+// OnBecameVisible/OnBecameInvisible, end-of-frame coroutines and the destroy queue, with the
+// messages found by name as Unity finds them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
