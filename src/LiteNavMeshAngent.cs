@@ -57,9 +57,8 @@ public class LiteNavMeshAngent : MonoBehaviour
             Debug.LogError(pos.ToString());
         }
 
-        // The path starts from localPosition while Update writes world position; the two agree
-        // only when the parent has no offset.
-        var localPos = _transform.localPosition;
+        // The path starts from the world position, the same space that Update writes.
+        var localPos = _transform.position;
         if (SqrDistance(pos, localPos) < _stoppingDistanceSqr)
         {
             moving = false;
