@@ -46,7 +46,12 @@ public class ObjectTraceManager
                 // Exact type match; only GameObjects print their own name, others use ToString().
                 if (node.wr.Target.GetType() == typeof(UnityEngine.GameObject))
                 {
-                    track.Add(node.name + "|" + ((UnityEngine.GameObject)node.wr.Target).name);
+                    var go = (UnityEngine.GameObject)node.wr.Target;
+                    // A destroyed GameObject compares equal to null through Unity's operator and is skipped.
+                    if (go != null)
+                    {
+                        track.Add(node.name + "|" + go.name);
+                    }
                 }
                 else
                 {
