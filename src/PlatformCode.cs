@@ -425,7 +425,7 @@ public class SimpleGameConfig
             File.Delete(_path);
 
         string dir = Path.GetDirectoryName(_path);
-        if (!Directory.Exists(dir))
+        if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
         {
             Directory.CreateDirectory(dir);
         }
