@@ -177,11 +177,11 @@ public class ScrollViewExnten : MonoBehaviour
         Vector2 pos = new Vector2(0, 0);
         if (IsHorizontal)
         {
-            pos.x = -Mathf.Max(ContentSize.x - ScrollSize.x, idx * (CellSize.x + CellSpace.x));
+            pos.x = -Mathf.Min(ContentSize.x - ScrollSize.x, idx * (CellSize.x + CellSpace.x));
         }
         else
         {
-            pos.y = -Mathf.Max(ContentSize.y - ScrollSize.y, idx * (CellSize.y + CellSpace.y));
+            pos.y = -Mathf.Min(ContentSize.y - ScrollSize.y, idx * (CellSize.y + CellSpace.y));
         }
         return pos;
     }
@@ -245,6 +245,7 @@ public class ScrollViewExnten : MonoBehaviour
 
         _cellList.Remove(trans);
         trans.parent = null;
+        ResizeContentRect();
         // The object is destroyed at once, so the caller must not use trans after this call.
         DestroyImmediate(trans.gameObject);
     }
