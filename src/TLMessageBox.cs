@@ -45,8 +45,7 @@ public class TLMessageBox : MonoBehaviour
         _transform.Find("TitleBack/Title").GetComponent<UnityEngine.UI.Text>().text = title;
         _transform.Find("MsgBack/Msg").GetComponent<UnityEngine.UI.Text>().text = msg;
 
-        // Types other than Cancel and Confirm leave button visibility as the previous dialog left
-        // it.
+        // Types other than Cancel and Confirm show only the OK button.
         if (type == MessageBoxType.Cancel)
         {
             _transform.Find("OkBtn").gameObject.SetActive(true);
@@ -58,6 +57,12 @@ public class TLMessageBox : MonoBehaviour
             _transform.Find("OkBtn").gameObject.SetActive(false);
             _transform.Find("CancelBtn").gameObject.SetActive(false);
             _transform.Find("ConfirmBtn").gameObject.SetActive(true);
+        }
+        else
+        {
+            _transform.Find("OkBtn").gameObject.SetActive(true);
+            _transform.Find("CancelBtn").gameObject.SetActive(false);
+            _transform.Find("ConfirmBtn").gameObject.SetActive(false);
         }
 
         if (okstring != null) {
