@@ -147,6 +147,7 @@ namespace TL_SceneLoadSystem
             // A null asset still advances progress, leaving an empty slot.
             if (asset != null)
             {
+                assets[lastOperObjIndex] = asset;
                 var go = GameObject.Instantiate(asset as GameObject);
                 gameObjects[lastOperObjIndex] = go;
                 if (parent)
@@ -162,7 +163,7 @@ namespace TL_SceneLoadSystem
         {
             if (clusterState == ClusterState.Released) return false;
             bool res = false;
-            if (assets[0]) res = true;
+            if (count > 0 && assets[0]) res = true;
             ClearAll();
             return res;
         }
