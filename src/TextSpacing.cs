@@ -35,7 +35,7 @@ public class TextSpacing : BaseMeshEffect {
             return;
         }
 
-        // The pooled list fills only for the bounds check below; edits go straight through vh.
+        // The pooled list holds the triangle stream; bounds and edits go straight through vh.
         var vertexes = UnityEngine.UI.UIListPool<UIVertex>.Get();
         var texts = _text.text.Split('\n');
 
@@ -81,7 +81,7 @@ public class TextSpacing : BaseMeshEffect {
 
                     // Skips indices with no quad, as when the text holds more characters than
                     // vertices.
-                    if (index < 0 || index >= vertexes.Count)
+                    if (index < 0 || index >= vh.currentVertCount)
                     {
                         continue;
                     }
