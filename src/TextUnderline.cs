@@ -37,6 +37,10 @@ public class TextUnderline : BaseMeshEffect {
             Vector2 uv = (characterInfo.uvBottomLeft + characterInfo.uvBottomRight + characterInfo.uvTopLeft + characterInfo.uvTopRight) / 4;
             UIVertex vertex = new UIVertex();
             // Reading vertex 0 needs at least one vertex in the mesh.
+            if (vh.currentVertCount == 0)
+            {
+                return;
+            }
             vh.PopulateUIVertex(ref vertex, 0);
             float num = vertex.position.x;
             float num2 = vertex.position.x;
