@@ -51,6 +51,7 @@ public class UICardList : MonoBehaviour, IDragHandler, IEndDragHandler {
 	{
 		// Dragging right lowers the scroll position so content follows the finger, scaled by
 		// _moveSpeed.
+		StopCoroutine("EndMoveTo");
 		MoveToDeltaX(_nowDeltaX - data.delta.x * _moveSpeed);
 	}
 
@@ -58,6 +59,7 @@ public class UICardList : MonoBehaviour, IDragHandler, IEndDragHandler {
 	{
 		SetCurIdxByDeltaX(_nowDeltaX);
 		float deltaX = GetDeltaXByIdx(_curSelectIdx);
+        StopCoroutine("EndMoveTo");
         StartCoroutine("EndMoveTo", deltaX);
 	}
 
