@@ -98,9 +98,10 @@ public class UIModelScript : MonoBehaviour
         go.SetActive(false);
         _renderCam = go.GetComponent<Camera>();
         _renderCam.cullingMask = 1 << LayerMask.NameToLayer("UIModel");
-        // Only depth is cleared, so the texture's colour is left as it was from the previous
-        // frame.
-        _renderCam.clearFlags = CameraClearFlags.Depth;
+        // Colour is cleared to transparent along with depth, so each frame starts from an empty
+        // texture.
+        _renderCam.clearFlags = CameraClearFlags.SolidColor;
+        _renderCam.backgroundColor = Color.clear;
         _renderCam.nearClipPlane = 0.1f;
         _renderCam.farClipPlane = 10.0f;
         _renderCam.orthographic = true;
