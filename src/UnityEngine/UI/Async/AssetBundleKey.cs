@@ -52,12 +52,16 @@ namespace UnityEngine.UI.Async
         }
 
         /// <summary>
-        /// The hash is the default reference hash, so equal keys can hash differently and are not
+        /// The hash combines bundle and asset names, so equal keys hash alike and are
         /// found as dictionary keys.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return ((assetBundleName != null ? assetBundleName.GetHashCode() : 0) * 397)
+                    ^ (assetName != null ? assetName.GetHashCode() : 0);
+            }
         }
     }
 }
