@@ -108,6 +108,7 @@ namespace UnityEngine.UI.Async
                 AsyncManager.DelAsyncRefCount(m_AsyncSprite);
 
             AsyncManager.DelSpriteModifier(m_AsyncSprite, this);
+            base.OnDestroy();
         }
 
         public void OnSpriteLoaded()
