@@ -535,11 +535,14 @@ namespace UnityEngine.UI.Async
             if (handler.texture != null)
             {
                 Sprite sprite = Sprite.Create(handler.texture, new Rect(0, 0, handler.texture.width, handler.texture.height), new Vector2(0.5f, 0.5f));
+                // Named by its id, as bundle sprites are, so OnAssetBundleUnLoad finds its AsyncSprite.
+                sprite.name = asyncSprite.spriteId;
                 asyncSprite.OnSpriteLoaded(sprite);
             }
 
             //dependent
-            DependentResource depend = new DependentResource();
+            DependentResource depend = new GameObject("_DownloadSprite").AddComponent<DependentResource>();
+            depend.transform.SetParent(UIAsyncManagerRoot, false);
             depend.sprites.Add(asyncSprite.sprite);
             // Replaces the null placeholder set when the load started.
             _LoadedDependentDic[asyncSprite.assetBundleName] = depend;
