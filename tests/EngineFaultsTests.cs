@@ -40,8 +40,10 @@ public class EngineFaultsTests : DataFolderTest
         img.LoadSpriteByUrl(url);
         Host.RunFrames(5);
         Assert.Equal(20, img.sprite.texture.width);
+        Sprite shown = img.sprite;
         Object.Destroy(img.gameObject);
         Host.RunFrames(400);
+        Assert.True(shown == null);
         AsyncImage again = new GameObject("again", typeof(RectTransform)).AddComponent<AsyncImage>();
         again.LoadSpriteByUrl(url);
         Host.RunFrames(5);

@@ -166,6 +166,21 @@ public class FirstFilesTests : EngineTest
     }
 
     [Fact]
+    public void NavAgentUnderAMovedParentWalksFromWhereItStands()
+    {
+        Transform parent = new GameObject("agents").transform;
+        parent.position = new Vector3(5f, 0f, 0f);
+        GameObject go = new GameObject("agent");
+        go.transform.SetParent(parent, false);
+        LiteNavMeshAngent agent = go.AddComponent<LiteNavMeshAngent>();
+        agent.speed = 6f;
+        agent.destination = new Vector3(8f, 0f, 4f);
+        Host.RunFrames(10);
+        Assert.Equal(5.6f, go.transform.position.x, 3);
+        Assert.Equal(0.8f, go.transform.position.z, 3);
+    }
+
+    [Fact]
     public void NavAgentDoesNotMoveWithinStoppingDistance()
     {
         GameObject go = new GameObject("agent");

@@ -44,7 +44,7 @@ public class LuaUITests : EngineTest
         cancel.AddComponent<Button>().onClick.AddListener(box.OnCancelBtnClick);
         confirm.AddComponent<Button>().onClick.AddListener(box.OnConfirmBtnClick);
         Waiter w = root.AddComponent<Waiter>();
-        foreach (var (type, btn, want) in new[] { (MessageBoxType.Cancel, cancel, MessageBoxResult.Cancel), (MessageBoxType.Confirm, confirm, MessageBoxResult.Confirm), (MessageBoxType.Cancel, ok, MessageBoxResult.Ok) })
+        foreach (var (type, btn, want) in new[] { (MessageBoxType.Cancel, cancel, MessageBoxResult.Cancel), (MessageBoxType.Confirm, confirm, MessageBoxResult.Confirm), (MessageBoxType.Ok, ok, MessageBoxResult.Ok), (MessageBoxType.Cancel, ok, MessageBoxResult.Ok) })
         {
             w.got = null;
             MessageBoxOperation op = TLMessageBox.ShowMessageBox("Title", "Msg", type, cancelstring: "No");
@@ -210,8 +210,10 @@ public class LuaUITests : EngineTest
         Host.RunFrames(40);
         // The overflow of 120 is spread over the indices, so the last one aligns the right edges.
         Assert.Equal(-120f, ((RectTransform)content.transform).anchoredPosition.x, 3);
+        Assert.Equal(new[] { 0f, -110f, -120f }, new[] { 0, 1, 2 }.Select(i => sv.GetIdxPos(i).x));
         mgr.GetLuaFunction("Remove").Call(sv, cells[1]);
         Assert.True(cells[1] == null);
+        Assert.Equal(210f, ((RectTransform)content.transform).rect.width);
         Assert.Equal("3 320.0 false;2", Log());
         Assert.Contains("Error: AddCell Fail trans a has exist", Logs);
     }
@@ -254,6 +256,12 @@ public class LuaUITests : EngineTest
         Host.RunFrames(20);
         Assert.Equal(0f, ((RectTransform)cards[3]).anchoredPosition.x);
         Assert.Equal("-1>2;2>3;3>2;2>3", Log());
+        // A drag back while the last one still eases settles on the new card alone.
+        ExecuteEvents.Drag(cl.gameObject, data, new Vector2(-20f, 0f));
+        Host.RunFrames(1);
+        ExecuteEvents.Drag(cl.gameObject, data, new Vector2(40f, 0f));
+        Host.RunFrames(30);
+        Assert.Equal(0f, ((RectTransform)cards[3]).anchoredPosition.x);
     }
 
     [Fact]

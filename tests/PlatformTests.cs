@@ -71,6 +71,20 @@ public class PlatformTests : EngineTest
         again["channel"] = "c2";
         again.Save();
         Assert.Equal("c1", new SimpleGameConfig(path)["channel"]);
+
+        string cwd = Directory.GetCurrentDirectory();
+        Directory.SetCurrentDirectory(root);
+        try
+        {
+            var bare = new SimpleGameConfig("bare.cfg");
+            bare["channel"] = "c3";
+            bare.Save();
+            Assert.Equal("c3", new SimpleGameConfig("bare.cfg")["channel"]);
+        }
+        finally
+        {
+            Directory.SetCurrentDirectory(cwd);
+        }
     }
 
     [Fact]

@@ -88,5 +88,7 @@ public class TextEffectsTests : EngineTest
         // The dynamic font's solid block glyph sits in atlas cell (8, 8); its centre is sampled.
         Assert.Equal(new Vector2(0.53125f, 0.53125f), mesh.uv[25]);
         Assert.Equal(new[] { 24, 25, 26, 26, 27, 24 }, mesh.triangles[^6..]);
+        text.text = "";
+        Assert.Empty(Built(text).vertices);
     }
 }
