@@ -42,32 +42,32 @@ public class TextUnderline : BaseMeshEffect {
                 return;
             }
             vh.PopulateUIVertex(ref vertex, 0);
-            float num = vertex.position.x;
-            float num2 = vertex.position.x;
-            float num3 = vertex.position.y;
+            float minX = vertex.position.x;
+            float maxX = vertex.position.x;
+            float minY = vertex.position.y;
             int currentVertCount = vh.currentVertCount;
             for (int i = 0; i < currentVertCount; i += 4)
             {
                 vh.PopulateUIVertex(ref vertex, i + 1);
                 // A right edge left of the last one means the glyph wrapped, so the finished line
                 // is emitted and a new run starts at this glyph's left edge.
-                if (vertex.position.x < num2)
+                if (vertex.position.x < maxX)
                 {
-                    AddUnderline(vh, num, num2, num3, component.color, uv);
-                    num2 = vertex.position.x;
+                    AddUnderline(vh, minX, maxX, minY, component.color, uv);
+                    maxX = vertex.position.x;
                     vh.PopulateUIVertex(ref vertex, i);
-                    num = vertex.position.x;
+                    minX = vertex.position.x;
                 }
                 else
                 {
-                    num2 = vertex.position.x;
+                    maxX = vertex.position.x;
                 }
                 vh.PopulateUIVertex(ref vertex, i + 2);
                 // Truncation to int floors positive y and rounds negative y toward zero.
-                num3 = Mathf.Min(num3, (float)((int)vertex.position.y));
+                minY = Mathf.Min(minY, (int)vertex.position.y);
             }
             // Emits the last line, which no wrap closed.
-            AddUnderline(vh, num, num2, num3, component.color, uv);
+            AddUnderline(vh, minX, maxX, minY, component.color, uv);
         }
     }
 
