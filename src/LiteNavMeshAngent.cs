@@ -58,13 +58,13 @@ public class LiteNavMeshAngent : MonoBehaviour
         }
 
         // The path starts from the world position, the same space that Update writes.
-        var localPos = _transform.position;
-        if (SqrDistance(pos, localPos) < _stoppingDistanceSqr)
+        var startPos = _transform.position;
+        if (SqrDistance(pos, startPos) < _stoppingDistanceSqr)
         {
             moving = false;
             return;
         }
-        if (!NavMesh.CalculatePath(localPos, pos, areaMask, navMeshPath))
+        if (!NavMesh.CalculatePath(startPos, pos, areaMask, navMeshPath))
         {
             moving = false;
             return;
