@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-/// <summary>Issue 9's components driven through the frame loop and event delivery.</summary>
+/// <summary>Actor, camera and effect components driven through the frame loop and event delivery.</summary>
 public class ActorEffectTests : EngineTest
 {
     static void Near(Vector3 expected, Vector3 actual)

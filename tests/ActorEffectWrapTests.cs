@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Issue 9's components reached from Lua through their Wraps.</summary>
+/// <summary>Actor, camera, effect and notification components reached from Lua through their Wraps.</summary>
 public class ActorEffectWrapTests : EngineTest
 {
     readonly LuaScriptMgr mgr = new LuaScriptMgr();

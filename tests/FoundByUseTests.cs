@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using UnityEngine.UI.Async;
 using Xunit;
 
-/// <summary>The jobs issue 16 found wrong by use: effect nodes, the URL sprite cache, the console and the message box.</summary>
+/// <summary>Jobs that went wrong on use: effect nodes, the URL sprite cache, the console and the message box.</summary>
 public class FoundByUseTests : DataFolderTest
 {
     static void Boot()
