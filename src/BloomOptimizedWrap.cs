@@ -10,7 +10,7 @@ public class BloomOptimizedWrap
 	/// </summary>
 	public static void Register(System.IntPtr L)
 	{
-		LuaMethod[] a = new LuaMethod[]
+		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("CheckResources", (LuaInterface.LuaCSFunction)CheckResources),
 			new LuaMethod("SetState", (LuaInterface.LuaCSFunction)SetState),
@@ -19,7 +19,7 @@ public class BloomOptimizedWrap
 			new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq),
 		};
 
-		LuaField[] b = new LuaField[]
+		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("threshold", (LuaInterface.LuaCSFunction)get_threshold, (LuaInterface.LuaCSFunction)set_threshold),
 			new LuaField("intensity", (LuaInterface.LuaCSFunction)get_intensity, (LuaInterface.LuaCSFunction)set_intensity),
@@ -29,10 +29,10 @@ public class BloomOptimizedWrap
 			new LuaField("fastBloomShader", (LuaInterface.LuaCSFunction)get_fastBloomShader, (LuaInterface.LuaCSFunction)set_fastBloomShader),
 		};
 
-		// The class is registered under the Lua name BloomOptimized, with methods from a and
-		// getter/setter pairs from b. The last argument gives PostEffectsBaseStandar as the base
+		// The class is registered under the Lua name BloomOptimized, with methods from regs and
+		// getter/setter pairs from fields. The last argument gives PostEffectsBaseStandar as the base
 		// type.
-		LuaScriptMgr.RegisterLib(L, "BloomOptimized", typeof(BloomOptimized), a, b, typeof(PostEffectsBaseStandar));
+		LuaScriptMgr.RegisterLib(L, "BloomOptimized", typeof(BloomOptimized), regs, fields, typeof(PostEffectsBaseStandar));
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -54,20 +54,20 @@ public class BloomOptimizedWrap
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_threshold(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
 		// Casting to UnityEngine.Object makes this use Unity's overloaded equality, so a destroyed
 		// component counts as null here, not only a missing one. The same check guards every
 		// getter and setter.
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
 			// The Lua type of argument 1 only picks the message. A table means the name was looked
 			// up on a table rather than on a live instance, and anything else is reported as
 			// indexing nil.
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name threshold");
 			}
@@ -79,21 +79,21 @@ public class BloomOptimizedWrap
 
 		// luaL_error raises a Lua error rather than returning, so this line is reached only with a
 		// live instance. One value is pushed, hence the return of 1.
-		LuaScriptMgr.Push(L, b.threshold);
+		LuaScriptMgr.Push(L, obj.threshold);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_intensity(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name intensity");
 			}
@@ -103,21 +103,21 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		LuaScriptMgr.Push(L, b.intensity);
+		LuaScriptMgr.Push(L, obj.intensity);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_blurSize(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name blurSize");
 			}
@@ -127,21 +127,21 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		LuaScriptMgr.Push(L, b.blurSize);
+		LuaScriptMgr.Push(L, obj.blurSize);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_blurIterations(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name blurIterations");
 			}
@@ -151,21 +151,21 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		LuaScriptMgr.Push(L, b.blurIterations);
+		LuaScriptMgr.Push(L, obj.blurIterations);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_blurType(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name blurType");
 			}
@@ -176,21 +176,21 @@ public class BloomOptimizedWrap
 		}
 
 		// The cast to System.Enum decides which Push overload receives the value.
-		LuaScriptMgr.Push(L, (System.Enum)b.blurType);
+		LuaScriptMgr.Push(L, (System.Enum)obj.blurType);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_fastBloomShader(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name fastBloomShader");
 			}
@@ -201,21 +201,21 @@ public class BloomOptimizedWrap
 		}
 
 		// The cast to UnityEngine.Object decides which Push overload receives the shader.
-		LuaScriptMgr.Push(L, (UnityEngine.Object)b.fastBloomShader);
+		LuaScriptMgr.Push(L, (UnityEngine.Object)obj.fastBloomShader);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_threshold(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name threshold");
 			}
@@ -227,21 +227,21 @@ public class BloomOptimizedWrap
 
 		// A setter is called with (object, key, value), so the new value is at stack index 3 and
 		// index 2 holds the member name. Lua numbers arrive as double and are narrowed to float.
-		b.threshold = (float)LuaScriptMgr.GetNumber(L, 3);
+		obj.threshold = (float)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_intensity(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name intensity");
 			}
@@ -251,21 +251,21 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		b.intensity = (float)LuaScriptMgr.GetNumber(L, 3);
+		obj.intensity = (float)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_blurSize(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name blurSize");
 			}
@@ -275,21 +275,21 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		b.blurSize = (float)LuaScriptMgr.GetNumber(L, 3);
+		obj.blurSize = (float)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_blurIterations(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name blurIterations");
 			}
@@ -300,21 +300,21 @@ public class BloomOptimizedWrap
 		}
 
 		// The cast truncates toward zero, so 2.9 becomes 2 and -1.5 becomes -1.
-		b.blurIterations = (int)LuaScriptMgr.GetNumber(L, 3);
+		obj.blurIterations = (int)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_blurType(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name blurType");
 			}
@@ -324,21 +324,21 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		b.blurType = (BloomOptimized.BlurType)LuaScriptMgr.GetNetObject(L, 3, typeof(BloomOptimized.BlurType));
+		obj.blurType = (BloomOptimized.BlurType)LuaScriptMgr.GetNetObject(L, 3, typeof(BloomOptimized.BlurType));
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_fastBloomShader(System.IntPtr L)
 	{
-		object a = LuaScriptMgr.GetLuaObject(L, 1);
-		BloomOptimized b = (BloomOptimized)a;
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		BloomOptimized obj = (BloomOptimized)o;
 
-		if (b == (UnityEngine.Object)null)
+		if (obj == (UnityEngine.Object)null)
 		{
-			LuaInterface.LuaTypes c = LuaInterface.LuaDLL.lua_type(L, 1);
+			LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
 
-			if (c == LuaInterface.LuaTypes.LUA_TTABLE)
+			if (types == LuaInterface.LuaTypes.LUA_TTABLE)
 			{
 				LuaInterface.LuaDLL.luaL_error(L, "unknown member name fastBloomShader");
 			}
@@ -348,7 +348,7 @@ public class BloomOptimizedWrap
 			}
 		}
 
-		b.fastBloomShader = (UnityEngine.Shader)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Shader));
+		obj.fastBloomShader = (UnityEngine.Shader)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Shader));
 		return 0;
 	}
 
@@ -357,9 +357,9 @@ public class BloomOptimizedWrap
 	{
 		// The instance itself is the only argument expected.
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		BloomOptimized a = (BloomOptimized)LuaScriptMgr.GetUnityObjectSelf(L, 1, "BloomOptimized");
-		bool b = a.CheckResources();
-		LuaScriptMgr.Push(L, b);
+		BloomOptimized obj = (BloomOptimized)LuaScriptMgr.GetUnityObjectSelf(L, 1, "BloomOptimized");
+		bool o = obj.CheckResources();
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
@@ -368,9 +368,9 @@ public class BloomOptimizedWrap
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		// Argument 1 is the instance and argument 2 is the on/off flag.
-		BloomOptimized a = (BloomOptimized)LuaScriptMgr.GetUnityObjectSelf(L, 1, "BloomOptimized");
-		bool b = LuaScriptMgr.GetBoolean(L, 2);
-		a.SetState(b);
+		BloomOptimized obj = (BloomOptimized)LuaScriptMgr.GetUnityObjectSelf(L, 1, "BloomOptimized");
+		bool arg0 = LuaScriptMgr.GetBoolean(L, 2);
+		obj.SetState(arg0);
 		return 0;
 	}
 
@@ -379,12 +379,12 @@ public class BloomOptimizedWrap
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		// The as operator yields null for anything that is not a Unity object, nil included.
-		UnityEngine.Object a = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
-		UnityEngine.Object b = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
+		UnityEngine.Object obj1 = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
+		UnityEngine.Object obj2 = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
 		// Unity's equality applies, so two non-Unity values compare equal as both null, and a
 		// destroyed object equals nil.
-		bool c = a == b;
-		LuaScriptMgr.Push(L, c);
+		bool o = obj1 == obj2;
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 

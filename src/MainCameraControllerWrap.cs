@@ -14,7 +14,7 @@ public class MainCameraControllerWrap
 	{
 		// The method table. "New" maps to a function that always raises an error, and "__eq"
 		// installs the equality metamethod used when Lua compares two controller values with ==.
-		LuaMethod[] a = new LuaMethod[]
+		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("SetFreeControl", (LuaInterface.LuaCSFunction)MainCameraControllerWrap.SetFreeControl),
 			new LuaMethod("IsFreeControl", (LuaInterface.LuaCSFunction)MainCameraControllerWrap.IsFreeControl),
@@ -59,7 +59,7 @@ public class MainCameraControllerWrap
 		// The field table. Each entry pairs a getter and a setter for one public field of the
 		// controller. Lua reaches these as plain member reads and writes, separately from the
 		// Set/Get methods above.
-		LuaField[] b = new LuaField[]
+		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("_freeControl", (LuaInterface.LuaCSFunction)MainCameraControllerWrap.get__freeControl, (LuaInterface.LuaCSFunction)MainCameraControllerWrap.set__freeControl),
 			new LuaField("_autoFocusTarget", (LuaInterface.LuaCSFunction)MainCameraControllerWrap.get__autoFocusTarget, (LuaInterface.LuaCSFunction)MainCameraControllerWrap.set__autoFocusTarget),
@@ -86,7 +86,7 @@ public class MainCameraControllerWrap
 			new LuaField("_needAdjustCameraPos", (LuaInterface.LuaCSFunction)MainCameraControllerWrap.get__needAdjustCameraPos, (LuaInterface.LuaCSFunction)MainCameraControllerWrap.set__needAdjustCameraPos)
 		};
 		// MonoBehaviour is given as the base type of the registered class.
-		LuaScriptMgr.RegisterLib(L, "MainCameraController", typeof(MainCameraController), a, b, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "MainCameraController", typeof(MainCameraController), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	/// <summary>

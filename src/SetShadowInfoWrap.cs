@@ -6,14 +6,14 @@ public class SetShadowInfoWrap {
 	public static void Register(System.IntPtr L) {
 		// Lua names map to handlers. "New" is bound to a handler that always raises, so script
 		// cannot construct this component; obtain it from an existing GameObject instead.
-		LuaMethod[] a = new LuaMethod[] { new LuaMethod("Start", (LuaInterface.LuaCSFunction) Start), new LuaMethod("PassDataToShader", (LuaInterface.LuaCSFunction) PassDataToShader), new LuaMethod("New", (LuaInterface.LuaCSFunction) _CreateSetShadowInfo), new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction) GetClassType), new LuaMethod("__eq", (LuaInterface.LuaCSFunction) Lua_Eq) };
+		LuaMethod[] regs = new LuaMethod[] { new LuaMethod("Start", (LuaInterface.LuaCSFunction) Start), new LuaMethod("PassDataToShader", (LuaInterface.LuaCSFunction) PassDataToShader), new LuaMethod("New", (LuaInterface.LuaCSFunction) _CreateSetShadowInfo), new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction) GetClassType), new LuaMethod("__eq", (LuaInterface.LuaCSFunction) Lua_Eq) };
 		// Each field pairs a getter with a setter. The names must match the members on
 		// SetShadowInfo exactly, underscores included, because script uses these strings.
-		LuaField[] b = new LuaField[] { new LuaField("shadowColor", (LuaInterface.LuaCSFunction) get_shadowColor, (LuaInterface.LuaCSFunction) set_shadowColor), new LuaField("ratio", (LuaInterface.LuaCSFunction) get_ratio, (LuaInterface.LuaCSFunction) set_ratio), new LuaField("xDir", (LuaInterface.LuaCSFunction) get_xDir, (LuaInterface.LuaCSFunction) set_xDir), new LuaField("zDir", (LuaInterface.LuaCSFunction) get_zDir, (LuaInterface.LuaCSFunction) set_zDir), new LuaField("yPos", (LuaInterface.LuaCSFunction) get_yPos, (LuaInterface.LuaCSFunction) set_yPos), new LuaField("_shadowMatrix", (LuaInterface.LuaCSFunction) get__shadowMatrix, (LuaInterface.LuaCSFunction) set__shadowMatrix), new LuaField("_translateMatrixInvers", (LuaInterface.LuaCSFunction) get__translateMatrixInvers, (LuaInterface.LuaCSFunction) set__translateMatrixInvers), new LuaField("_translateMatrix", (LuaInterface.LuaCSFunction) get__translateMatrix, (LuaInterface.LuaCSFunction) set__translateMatrix) };
+		LuaField[] fields = new LuaField[] { new LuaField("shadowColor", (LuaInterface.LuaCSFunction) get_shadowColor, (LuaInterface.LuaCSFunction) set_shadowColor), new LuaField("ratio", (LuaInterface.LuaCSFunction) get_ratio, (LuaInterface.LuaCSFunction) set_ratio), new LuaField("xDir", (LuaInterface.LuaCSFunction) get_xDir, (LuaInterface.LuaCSFunction) set_xDir), new LuaField("zDir", (LuaInterface.LuaCSFunction) get_zDir, (LuaInterface.LuaCSFunction) set_zDir), new LuaField("yPos", (LuaInterface.LuaCSFunction) get_yPos, (LuaInterface.LuaCSFunction) set_yPos), new LuaField("_shadowMatrix", (LuaInterface.LuaCSFunction) get__shadowMatrix, (LuaInterface.LuaCSFunction) set__shadowMatrix), new LuaField("_translateMatrixInvers", (LuaInterface.LuaCSFunction) get__translateMatrixInvers, (LuaInterface.LuaCSFunction) set__translateMatrixInvers), new LuaField("_translateMatrix", (LuaInterface.LuaCSFunction) get__translateMatrix, (LuaInterface.LuaCSFunction) set__translateMatrix) };
 
 		// The MonoBehaviour base type is passed so that members not listed here are looked up on
 		// the base class's table.
-		LuaScriptMgr.RegisterLib(L, "SetShadowInfo", typeof(SetShadowInfo), a, b, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "SetShadowInfo", typeof(SetShadowInfo), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -38,12 +38,12 @@ public class SetShadowInfoWrap {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
 		// A direct cast, not "as": a receiver of the wrong type throws InvalidCastException rather
 		// than falling into the null branch below.
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
 		// A null result covers both a nil receiver and one that no longer maps to a live object.
 		// The Lua type of slot 1 picks the message: a table means the name was looked up on a
 		// table that has no such member, and anything else is reported as indexing nil.
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -53,18 +53,18 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		// luaL_error does not return to this point because it raises a Lua error, so v is never
+		// luaL_error does not return to this point because it raises a Lua error, so obj is never
 		// dereferenced here while null.
-		LuaScriptMgr.Push(L, v.shadowColor);
+		LuaScriptMgr.Push(L, obj.shadowColor);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_ratio(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -74,16 +74,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		LuaScriptMgr.Push(L, v.ratio);
+		LuaScriptMgr.Push(L, obj.ratio);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_xDir(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -93,16 +93,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		LuaScriptMgr.Push(L, v.xDir);
+		LuaScriptMgr.Push(L, obj.xDir);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_zDir(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -112,16 +112,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		LuaScriptMgr.Push(L, v.zDir);
+		LuaScriptMgr.Push(L, obj.zDir);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_yPos(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -131,16 +131,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		LuaScriptMgr.Push(L, v.yPos);
+		LuaScriptMgr.Push(L, obj.yPos);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get__shadowMatrix(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -152,16 +152,16 @@ public class SetShadowInfoWrap {
 
 		// Matrix4x4 is a struct, so it goes through PushValue. Lua gets a copy, and editing that
 		// copy does not write back into the component; assign through the setter instead.
-		LuaScriptMgr.PushValue(L, v._shadowMatrix);
+		LuaScriptMgr.PushValue(L, obj._shadowMatrix);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get__translateMatrixInvers(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -171,16 +171,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		LuaScriptMgr.PushValue(L, v._translateMatrixInvers);
+		LuaScriptMgr.PushValue(L, obj._translateMatrixInvers);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get__translateMatrix(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -190,16 +190,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		LuaScriptMgr.PushValue(L, v._translateMatrix);
+		LuaScriptMgr.PushValue(L, obj._translateMatrix);
 		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_shadowColor(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -211,16 +211,16 @@ public class SetShadowInfoWrap {
 
 		// Setters run as the __newindex of a userdata, so the stack holds the object at 1, the
 		// field name at 2 and the new value at 3, which is why every setter reads index 3.
-		v.shadowColor = LuaScriptMgr.GetColor(L, 3);
+		obj.shadowColor = LuaScriptMgr.GetColor(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_ratio(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -232,16 +232,16 @@ public class SetShadowInfoWrap {
 
 		// Lua numbers are doubles and are narrowed to float here, so precision beyond float is
 		// lost; 0.1 stored and read back is not exactly 0.1.
-		v.ratio = (float) LuaScriptMgr.GetNumber(L, 3);
+		obj.ratio = (float) LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_xDir(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -251,16 +251,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		v.xDir = (float) LuaScriptMgr.GetNumber(L, 3);
+		obj.xDir = (float) LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_zDir(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -270,16 +270,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		v.zDir = (float) LuaScriptMgr.GetNumber(L, 3);
+		obj.zDir = (float) LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_yPos(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -289,16 +289,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		v.yPos = (float) LuaScriptMgr.GetNumber(L, 3);
+		obj.yPos = (float) LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set__shadowMatrix(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -310,16 +310,16 @@ public class SetShadowInfoWrap {
 
 		// The cast unboxes, so the value at index 3 must be a Matrix4x4. A missing or differently
 		// typed value fails here instead of leaving the field unchanged.
-		v._shadowMatrix = (UnityEngine.Matrix4x4) LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.Matrix4x4));
+		obj._shadowMatrix = (UnityEngine.Matrix4x4) LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.Matrix4x4));
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set__translateMatrixInvers(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -329,16 +329,16 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		v._translateMatrixInvers = (UnityEngine.Matrix4x4) LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.Matrix4x4));
+		obj._translateMatrixInvers = (UnityEngine.Matrix4x4) LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.Matrix4x4));
 		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set__translateMatrix(System.IntPtr L) {
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		SetShadowInfo v = (SetShadowInfo) o;
+		SetShadowInfo obj = (SetShadowInfo) o;
 
-		if (v == null) {
+		if (obj == null) {
 			LuaInterface.LuaTypes lua_type = LuaInterface.LuaDLL.lua_type(L, 1);
 
 			if (lua_type == LuaInterface.LuaTypes.LUA_TTABLE) {
@@ -348,7 +348,7 @@ public class SetShadowInfoWrap {
 			}
 		}
 
-		v._translateMatrix = (UnityEngine.Matrix4x4) LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.Matrix4x4));
+		obj._translateMatrix = (UnityEngine.Matrix4x4) LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.Matrix4x4));
 		return 0;
 	}
 

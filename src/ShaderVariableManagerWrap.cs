@@ -10,7 +10,7 @@ public class ShaderVariableManagerWrap
 
 	public static void Register(IntPtr L)
 	{
-		LuaMethod[] a = new LuaMethod[]
+		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("New", (LuaCSFunction) _CreateShaderVariableManager), 
 			new LuaMethod("GetClassType", (LuaCSFunction) GetClassType), 
@@ -19,7 +19,7 @@ public class ShaderVariableManagerWrap
 
 		// These strings are the names scripts use, and each must stay paired with the getter and
 		// setter for the same field.
-		LuaField[] b = new LuaField[]
+		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("_userLightColor", (LuaCSFunction) get__userLightColor, (LuaCSFunction) set__userLightColor), 
 			new LuaField("_changeLightMapColor", (LuaCSFunction) get__changeLightMapColor, (LuaCSFunction) set__changeLightMapColor), 
@@ -28,7 +28,7 @@ public class ShaderVariableManagerWrap
 			new LuaField("_backLightColor", (LuaCSFunction) get__backLightColor, (LuaCSFunction) set__backLightColor)
 		};
 
-		LuaScriptMgr.RegisterLib(L, "ShaderVariableManager", typeof(ShaderVariableManager), a, b, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "ShaderVariableManager", typeof(ShaderVariableManager), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	/// <summary>

@@ -12,7 +12,7 @@ public class UICardListWrap
     {
         // This is the name-to-callback table for methods. "New" always raises an error, and "__eq"
         // replaces Lua's reference equality with Unity object equality.
-        LuaMethod[] a = new LuaMethod[] {
+        LuaMethod[] regs = new LuaMethod[] {
                 new LuaMethod("SetPosStep", (LuaInterface.LuaCSFunction)SetPosStep), 
                 new LuaMethod("Init", (LuaInterface.LuaCSFunction)Init), 
                 new LuaMethod("OnDrag", (LuaInterface.LuaCSFunction)OnDrag), 
@@ -37,7 +37,7 @@ public class UICardListWrap
             };
         // This is the table of fields readable and writable from Lua. Each pair is a getter and a
         // setter that work directly on the public field of the same name.
-        LuaField[] b = new LuaField[] {
+        LuaField[] fields = new LuaField[] {
                 new LuaField("_uiWidgeList", (LuaInterface.LuaCSFunction)get__uiWidgeList, (LuaInterface.LuaCSFunction)set__uiWidgeList), 
                 new LuaField("_scaleFactor", (LuaInterface.LuaCSFunction)get__scaleFactor, (LuaInterface.LuaCSFunction)set__scaleFactor), 
                 new LuaField("_normalScale", (LuaInterface.LuaCSFunction)get__normalScale, (LuaInterface.LuaCSFunction)set__normalScale), 
@@ -49,7 +49,7 @@ public class UICardListWrap
             };
         // The last argument makes UICardList inherit MonoBehaviour's members in Lua. Lookups not
         // found in the two tables above fall through to that base.
-        LuaScriptMgr.RegisterLib(L, "UICardList", typeof(UICardList), a, b, typeof(UnityEngine.MonoBehaviour));
+        LuaScriptMgr.RegisterLib(L, "UICardList", typeof(UICardList), regs, fields, typeof(UnityEngine.MonoBehaviour));
     }
     /// <summary>
     /// The attribute lets the native Lua runtime call this static method under ahead-of-time
@@ -80,11 +80,11 @@ public class UICardListWrap
         // missing one. The same check appears in every field accessor below.
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
             // A table at index 1 means the member was looked up on a class table, not an instance,
             // so the error reports an unknown member. Anything else is reported as indexing nil.
             // Because luaL_error does not return, the push below is never reached on either path.
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _uiWidgeList");
             }
@@ -103,8 +103,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _scaleFactor");
             }
@@ -123,8 +123,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _normalScale");
             }
@@ -143,8 +143,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _moveSpeed");
             }
@@ -163,8 +163,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _posStep");
             }
@@ -183,8 +183,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _posStart");
             }
@@ -203,8 +203,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _centerPos");
             }
@@ -223,8 +223,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _maxDisplayNum");
             }
@@ -243,8 +243,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _uiWidgeList");
             }
@@ -265,8 +265,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _scaleFactor");
             }
@@ -285,8 +285,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _normalScale");
             }
@@ -305,8 +305,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _moveSpeed");
             }
@@ -325,8 +325,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _posStep");
             }
@@ -346,8 +346,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _posStart");
             }
@@ -366,8 +366,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _centerPos");
             }
@@ -386,8 +386,8 @@ public class UICardListWrap
         UICardList self = (UICardList)obj;
         if (self == (UnityEngine.Object)null)
         {
-            LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
-            if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+            LuaInterface.LuaTypes types = LuaInterface.LuaDLL.lua_type(L, 1);
+            if (types == LuaInterface.LuaTypes.LUA_TTABLE)
             {
                 LuaInterface.LuaDLL.luaL_error(L, "unknown member name _maxDisplayNum");
             }
