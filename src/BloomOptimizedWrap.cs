@@ -12,21 +12,21 @@ public class BloomOptimizedWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("CheckResources", (LuaInterface.LuaCSFunction)CheckResources),
-			new LuaMethod("SetState", (LuaInterface.LuaCSFunction)SetState),
-			new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateBloomOptimized),
-			new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType),
-			new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq),
+			new LuaMethod("CheckResources", CheckResources),
+			new LuaMethod("SetState", SetState),
+			new LuaMethod("New", _CreateBloomOptimized),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
 		};
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("threshold", (LuaInterface.LuaCSFunction)get_threshold, (LuaInterface.LuaCSFunction)set_threshold),
-			new LuaField("intensity", (LuaInterface.LuaCSFunction)get_intensity, (LuaInterface.LuaCSFunction)set_intensity),
-			new LuaField("blurSize", (LuaInterface.LuaCSFunction)get_blurSize, (LuaInterface.LuaCSFunction)set_blurSize),
-			new LuaField("blurIterations", (LuaInterface.LuaCSFunction)get_blurIterations, (LuaInterface.LuaCSFunction)set_blurIterations),
-			new LuaField("blurType", (LuaInterface.LuaCSFunction)get_blurType, (LuaInterface.LuaCSFunction)set_blurType),
-			new LuaField("fastBloomShader", (LuaInterface.LuaCSFunction)get_fastBloomShader, (LuaInterface.LuaCSFunction)set_fastBloomShader),
+			new LuaField("threshold", get_threshold, set_threshold),
+			new LuaField("intensity", get_intensity, set_intensity),
+			new LuaField("blurSize", get_blurSize, set_blurSize),
+			new LuaField("blurIterations", get_blurIterations, set_blurIterations),
+			new LuaField("blurType", get_blurType, set_blurType),
+			new LuaField("fastBloomShader", get_fastBloomShader, set_fastBloomShader),
 		};
 
 		// The class is registered under the Lua name BloomOptimized, with methods from regs and

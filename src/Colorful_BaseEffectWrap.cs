@@ -8,15 +8,15 @@ public class Colorful_BaseEffectWrap {
 
 	public static void Register(System.IntPtr L) {
 		LuaMethod[] methods = new LuaMethod[] {
-			new LuaMethod("Apply", (LuaInterface.LuaCSFunction)Apply), 
-			new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateColorful_BaseEffect), 
-			new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType), 
-			new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq)
+			new LuaMethod("Apply", Apply), 
+			new LuaMethod("New", _CreateColorful_BaseEffect), 
+			new LuaMethod("GetClassType", GetClassType), 
+			new LuaMethod("__eq", Lua_Eq)
 		};
 		// Material gets a null setter, so scripts can read it but not assign it.
 		LuaField[] fields = new LuaField[] {
-			new LuaField("Shader", (LuaInterface.LuaCSFunction)get_Shader, (LuaInterface.LuaCSFunction)set_Shader), 
-			new LuaField("Material", (LuaInterface.LuaCSFunction)get_Material, (LuaInterface.LuaCSFunction)null)
+			new LuaField("Shader", get_Shader, set_Shader), 
+			new LuaField("Material", get_Material, null)
 		};
 		// Members not listed here are left to the UnityEngine.MonoBehaviour registration given as
 		// the base type.

@@ -8,20 +8,20 @@ public class Colorful_ContrastVignetteWrap {
 
 	public static void Register(System.IntPtr L) {
 		LuaMethod[] methods = new LuaMethod[] {
-			new LuaMethod("ReSetParam", (LuaInterface.LuaCSFunction)ReSetParam), 
-			new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateColorful_ContrastVignette), 
-			new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType), 
-			new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq)
+			new LuaMethod("ReSetParam", ReSetParam), 
+			new LuaMethod("New", _CreateColorful_ContrastVignette), 
+			new LuaMethod("GetClassType", GetClassType), 
+			new LuaMethod("__eq", Lua_Eq)
 		};
 		// All six fields can be read and written. Center is a Vector2 and ContrastCoeff a Vector3;
 		// the other four are floats.
 		LuaField[] fields = new LuaField[] {
-			new LuaField("Center", (LuaInterface.LuaCSFunction)get_Center, (LuaInterface.LuaCSFunction)set_Center), 
-			new LuaField("Sharpness", (LuaInterface.LuaCSFunction)get_Sharpness, (LuaInterface.LuaCSFunction)set_Sharpness), 
-			new LuaField("Darkness", (LuaInterface.LuaCSFunction)get_Darkness, (LuaInterface.LuaCSFunction)set_Darkness), 
-			new LuaField("Contrast", (LuaInterface.LuaCSFunction)get_Contrast, (LuaInterface.LuaCSFunction)set_Contrast), 
-			new LuaField("ContrastCoeff", (LuaInterface.LuaCSFunction)get_ContrastCoeff, (LuaInterface.LuaCSFunction)set_ContrastCoeff), 
-			new LuaField("EdgeBlending", (LuaInterface.LuaCSFunction)get_EdgeBlending, (LuaInterface.LuaCSFunction)set_EdgeBlending)
+			new LuaField("Center", get_Center, set_Center), 
+			new LuaField("Sharpness", get_Sharpness, set_Sharpness), 
+			new LuaField("Darkness", get_Darkness, set_Darkness), 
+			new LuaField("Contrast", get_Contrast, set_Contrast), 
+			new LuaField("ContrastCoeff", get_ContrastCoeff, set_ContrastCoeff), 
+			new LuaField("EdgeBlending", get_EdgeBlending, set_EdgeBlending)
 		};
 		// Colorful.BaseEffect is given as the base type. Members not listed here, such as Apply,
 		// Shader and Material, are left to that type's registration.

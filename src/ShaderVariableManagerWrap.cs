@@ -12,20 +12,20 @@ public class ShaderVariableManagerWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("New", (LuaCSFunction) _CreateShaderVariableManager), 
-			new LuaMethod("GetClassType", (LuaCSFunction) GetClassType), 
-			new LuaMethod("__eq", (LuaCSFunction) Lua_Eq)
+			new LuaMethod("New", _CreateShaderVariableManager), 
+			new LuaMethod("GetClassType", GetClassType), 
+			new LuaMethod("__eq", Lua_Eq)
 		};
 
 		// These strings are the names scripts use, and each must stay paired with the getter and
 		// setter for the same field.
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("_userLightColor", (LuaCSFunction) get__userLightColor, (LuaCSFunction) set__userLightColor), 
-			new LuaField("_changeLightMapColor", (LuaCSFunction) get__changeLightMapColor, (LuaCSFunction) set__changeLightMapColor), 
-			new LuaField("_lightMapAddColor", (LuaCSFunction) get__lightMapAddColor, (LuaCSFunction) set__lightMapAddColor), 
-			new LuaField("_addLightMapVal", (LuaCSFunction) get__addLightMapVal, (LuaCSFunction) set__addLightMapVal), 
-			new LuaField("_backLightColor", (LuaCSFunction) get__backLightColor, (LuaCSFunction) set__backLightColor)
+			new LuaField("_userLightColor", get__userLightColor, set__userLightColor), 
+			new LuaField("_changeLightMapColor", get__changeLightMapColor, set__changeLightMapColor), 
+			new LuaField("_lightMapAddColor", get__lightMapAddColor, set__lightMapAddColor), 
+			new LuaField("_addLightMapVal", get__addLightMapVal, set__addLightMapVal), 
+			new LuaField("_backLightColor", get__backLightColor, set__backLightColor)
 		};
 
 		LuaScriptMgr.RegisterLib(L, "ShaderVariableManager", typeof(ShaderVariableManager), regs, fields, typeof(UnityEngine.MonoBehaviour));

@@ -13,39 +13,39 @@ public class UICardListWrap
         // This is the name-to-callback table for methods. "New" always raises an error, and "__eq"
         // replaces Lua's reference equality with Unity object equality.
         LuaMethod[] regs = new LuaMethod[] {
-                new LuaMethod("SetPosStep", (LuaInterface.LuaCSFunction)SetPosStep), 
-                new LuaMethod("Init", (LuaInterface.LuaCSFunction)Init), 
-                new LuaMethod("OnDrag", (LuaInterface.LuaCSFunction)OnDrag), 
-                new LuaMethod("OnEndDrag", (LuaInterface.LuaCSFunction)OnEndDrag), 
-                new LuaMethod("EndMoveTo", (LuaInterface.LuaCSFunction)EndMoveTo), 
-                new LuaMethod("MoveLeft", (LuaInterface.LuaCSFunction)MoveLeft), 
-                new LuaMethod("OnCurIdxChange", (LuaInterface.LuaCSFunction)OnCurIdxChange), 
-                new LuaMethod("MoveRight", (LuaInterface.LuaCSFunction)MoveRight), 
-                new LuaMethod("GetScale", (LuaInterface.LuaCSFunction)GetScale), 
-                new LuaMethod("GetDeltaXByIdx", (LuaInterface.LuaCSFunction)GetDeltaXByIdx), 
-                new LuaMethod("SetNowDeltaXByIdx", (LuaInterface.LuaCSFunction)SetNowDeltaXByIdx), 
-                new LuaMethod("SetCurIdxByDeltaX", (LuaInterface.LuaCSFunction)SetCurIdxByDeltaX), 
-                new LuaMethod("GetPositionX", (LuaInterface.LuaCSFunction)GetPositionX), 
-                new LuaMethod("GetSiblingIndex", (LuaInterface.LuaCSFunction)GetSiblingIndex), 
-                new LuaMethod("UpdateList", (LuaInterface.LuaCSFunction)UpdateList), 
-                new LuaMethod("SetCurIdx", (LuaInterface.LuaCSFunction)SetCurIdx), 
-                new LuaMethod("MoveToIdx", (LuaInterface.LuaCSFunction)MoveToIdx), 
-                new LuaMethod("MoveToDeltaX", (LuaInterface.LuaCSFunction)MoveToDeltaX), 
-                new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateUICardList), 
-                new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType), 
-                new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq)
+                new LuaMethod("SetPosStep", SetPosStep), 
+                new LuaMethod("Init", Init), 
+                new LuaMethod("OnDrag", OnDrag), 
+                new LuaMethod("OnEndDrag", OnEndDrag), 
+                new LuaMethod("EndMoveTo", EndMoveTo), 
+                new LuaMethod("MoveLeft", MoveLeft), 
+                new LuaMethod("OnCurIdxChange", OnCurIdxChange), 
+                new LuaMethod("MoveRight", MoveRight), 
+                new LuaMethod("GetScale", GetScale), 
+                new LuaMethod("GetDeltaXByIdx", GetDeltaXByIdx), 
+                new LuaMethod("SetNowDeltaXByIdx", SetNowDeltaXByIdx), 
+                new LuaMethod("SetCurIdxByDeltaX", SetCurIdxByDeltaX), 
+                new LuaMethod("GetPositionX", GetPositionX), 
+                new LuaMethod("GetSiblingIndex", GetSiblingIndex), 
+                new LuaMethod("UpdateList", UpdateList), 
+                new LuaMethod("SetCurIdx", SetCurIdx), 
+                new LuaMethod("MoveToIdx", MoveToIdx), 
+                new LuaMethod("MoveToDeltaX", MoveToDeltaX), 
+                new LuaMethod("New", _CreateUICardList), 
+                new LuaMethod("GetClassType", GetClassType), 
+                new LuaMethod("__eq", Lua_Eq)
             };
         // This is the table of fields readable and writable from Lua. Each pair is a getter and a
         // setter that work directly on the public field of the same name.
         LuaField[] fields = new LuaField[] {
-                new LuaField("_uiWidgeList", (LuaInterface.LuaCSFunction)get__uiWidgeList, (LuaInterface.LuaCSFunction)set__uiWidgeList), 
-                new LuaField("_scaleFactor", (LuaInterface.LuaCSFunction)get__scaleFactor, (LuaInterface.LuaCSFunction)set__scaleFactor), 
-                new LuaField("_normalScale", (LuaInterface.LuaCSFunction)get__normalScale, (LuaInterface.LuaCSFunction)set__normalScale), 
-                new LuaField("_moveSpeed", (LuaInterface.LuaCSFunction)get__moveSpeed, (LuaInterface.LuaCSFunction)set__moveSpeed), 
-                new LuaField("_posStep", (LuaInterface.LuaCSFunction)get__posStep, (LuaInterface.LuaCSFunction)set__posStep), 
-                new LuaField("_posStart", (LuaInterface.LuaCSFunction)get__posStart, (LuaInterface.LuaCSFunction)set__posStart), 
-                new LuaField("_centerPos", (LuaInterface.LuaCSFunction)get__centerPos, (LuaInterface.LuaCSFunction)set__centerPos), 
-                new LuaField("_maxDisplayNum", (LuaInterface.LuaCSFunction)get__maxDisplayNum, (LuaInterface.LuaCSFunction)set__maxDisplayNum)
+                new LuaField("_uiWidgeList", get__uiWidgeList, set__uiWidgeList), 
+                new LuaField("_scaleFactor", get__scaleFactor, set__scaleFactor), 
+                new LuaField("_normalScale", get__normalScale, set__normalScale), 
+                new LuaField("_moveSpeed", get__moveSpeed, set__moveSpeed), 
+                new LuaField("_posStep", get__posStep, set__posStep), 
+                new LuaField("_posStart", get__posStart, set__posStart), 
+                new LuaField("_centerPos", get__centerPos, set__centerPos), 
+                new LuaField("_maxDisplayNum", get__maxDisplayNum, set__maxDisplayNum)
             };
         // The last argument makes UICardList inherit MonoBehaviour's members in Lua. Lookups not
         // found in the two tables above fall through to that base.

@@ -12,19 +12,19 @@ public class UIClickComWrap
 	public static void Register(System.IntPtr L)
 	{
 		LuaMethod[] methods = new LuaMethod[4];
-		methods[0] = new LuaMethod("OnPointerClick", (LuaInterface.LuaCSFunction)OnPointerClick);
-		methods[1] = new LuaMethod("New", (LuaInterface.LuaCSFunction)_CreateUIClickCom);
-		methods[2] = new LuaMethod("GetClassType", (LuaInterface.LuaCSFunction)GetClassType);
-		methods[3] = new LuaMethod("__eq", (LuaInterface.LuaCSFunction)Lua_Eq);
+		methods[0] = new LuaMethod("OnPointerClick", OnPointerClick);
+		methods[1] = new LuaMethod("New", _CreateUIClickCom);
+		methods[2] = new LuaMethod("GetClassType", GetClassType);
+		methods[3] = new LuaMethod("__eq", Lua_Eq);
 		LuaField[] fields = new LuaField[8];
-		fields[0] = new LuaField("clickID", (LuaInterface.LuaCSFunction)get_clickID, (LuaInterface.LuaCSFunction)set_clickID);
-		fields[1] = new LuaField("_startCallBackFuncStr", (LuaInterface.LuaCSFunction)get__startCallBackFuncStr, (LuaInterface.LuaCSFunction)set__startCallBackFuncStr);
-		fields[2] = new LuaField("_onClickFuncStr", (LuaInterface.LuaCSFunction)get__onClickFuncStr, (LuaInterface.LuaCSFunction)set__onClickFuncStr);
-		fields[3] = new LuaField("_onVisibleChangeFuncStr", (LuaInterface.LuaCSFunction)get__onVisibleChangeFuncStr, (LuaInterface.LuaCSFunction)set__onVisibleChangeFuncStr);
-		fields[4] = new LuaField("_onDestroyFuncStr", (LuaInterface.LuaCSFunction)get__onDestroyFuncStr, (LuaInterface.LuaCSFunction)set__onDestroyFuncStr);
-		fields[5] = new LuaField("Param", (LuaInterface.LuaCSFunction)get_Param, (LuaInterface.LuaCSFunction)set_Param);
-		fields[6] = new LuaField("onStartCallBack", (LuaInterface.LuaCSFunction)get_onStartCallBack, (LuaInterface.LuaCSFunction)set_onStartCallBack);
-		fields[7] = new LuaField("onClickCallBack", (LuaInterface.LuaCSFunction)get_onClickCallBack, (LuaInterface.LuaCSFunction)set_onClickCallBack);
+		fields[0] = new LuaField("clickID", get_clickID, set_clickID);
+		fields[1] = new LuaField("_startCallBackFuncStr", get__startCallBackFuncStr, set__startCallBackFuncStr);
+		fields[2] = new LuaField("_onClickFuncStr", get__onClickFuncStr, set__onClickFuncStr);
+		fields[3] = new LuaField("_onVisibleChangeFuncStr", get__onVisibleChangeFuncStr, set__onVisibleChangeFuncStr);
+		fields[4] = new LuaField("_onDestroyFuncStr", get__onDestroyFuncStr, set__onDestroyFuncStr);
+		fields[5] = new LuaField("Param", get_Param, set_Param);
+		fields[6] = new LuaField("onStartCallBack", get_onStartCallBack, set_onStartCallBack);
+		fields[7] = new LuaField("onClickCallBack", get_onClickCallBack, set_onClickCallBack);
 		// UIBehaviour is passed as the base type of this library, matching the component's place
 		// in the UI class hierarchy.
 		LuaScriptMgr.RegisterLib(L, "UIClickCom", typeof(UIClickCom), methods, fields, typeof(UnityEngine.EventSystems.UIBehaviour));
