@@ -82,8 +82,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				// luaL_error raises a Lua error and does not return normally. That is why the Push
 				// after this block runs only when obj is non-null. The same pattern repeats in
@@ -105,8 +105,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name accountPanel");
 			}
@@ -125,8 +125,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name createPanel");
 			}
@@ -145,8 +145,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name createPanelInputObj");
 			}
@@ -165,8 +165,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name selRolePanel");
 			}
@@ -185,8 +185,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name createCG");
 			}
@@ -205,8 +205,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name selRoleCG");
 			}
@@ -225,8 +225,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name CreateCGRoots");
 			}
@@ -247,8 +247,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name CreateCGs");
 			}
@@ -267,8 +267,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name SelRoleCGRoots");
 			}
@@ -287,8 +287,8 @@ public class LoginManager_BelraVelWrap
 		object o = LuaScriptMgr.GetLuaObject(L, 1);LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name SelRoleCGs");
 			}
@@ -308,8 +308,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name startCG");
 			}
@@ -332,8 +332,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name accountPanel");
 			}
@@ -353,8 +353,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name createPanel");
 			}
@@ -374,8 +374,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name createPanelInputObj");
 			}
@@ -395,8 +395,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name selRolePanel");
 			}
@@ -416,8 +416,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name createCG");
 			}
@@ -437,8 +437,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name selRoleCG");
 			}
@@ -458,8 +458,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name CreateCGRoots");
 			}
@@ -481,8 +481,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name CreateCGs");
 			}
@@ -504,8 +504,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name SelRoleCGRoots");
 			}
@@ -525,8 +525,8 @@ public class LoginManager_BelraVelWrap
 		LoginManager_BelraVel obj = (LoginManager_BelraVel)o;
 		if(obj == null)
 		{
-			LuaTypes t = LuaDLL.lua_type(L, 1);
-			if(t == LuaTypes.LUA_TTABLE)
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+			if(types == LuaTypes.LUA_TTABLE)
 			{
 				LuaDLL.luaL_error(L, "unknown member name SelRoleCGs");
 			}
