@@ -242,17 +242,17 @@ public class DebugManager : View
 		else if (str.StartsWith("#"))//------call inner command-----
 		{
 			rtStr = str.TrimStart(new char[] { '#' });
-			int num = 0;
-			if (int.TryParse(rtStr, out num))
+			int commandIndex = 0;
+			if (int.TryParse(rtStr, out commandIndex))
 			{
 				// Out-of-range indices give the unknown-command reply instead of an exception.
-				if (num < 0 || num >= _commandList.Count)
+				if (commandIndex < 0 || commandIndex >= _commandList.Count)
 				{
 					// The Chinese text is concatenated without quotes, so the returned Lua string
 					// itself fails to run.
 					return "return " + "未知指令：" + str;
 				}
-				var command = _commandList[num];
+				var command = _commandList[commandIndex];
 				command.action();
 				return "return " + command.desc;
 			}

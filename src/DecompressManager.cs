@@ -13,7 +13,7 @@ public class DecompressManager : MonoBehaviour
 {
     private static DecompressManager _instance;
 
-    float t1;
+    float startTime;
 
     public DecompressManager()
     {
@@ -189,7 +189,7 @@ public class DecompressManager : MonoBehaviour
 
     IEnumerator Start()
     {
-        t1 = Time.time;
+        startTime = Time.time;
 
         // The record file is written only after every bundle has finished, so its presence skips
         // the whole step on later launches.
@@ -279,8 +279,8 @@ public class DecompressManager : MonoBehaviour
                 {
                     try
                     {
-                        var file1 = new FileInfo(t.outPath + ".tmp");
-                        file1.MoveTo(t.outPath);
+                        var tmpFile = new FileInfo(t.outPath + ".tmp");
+                        tmpFile.MoveTo(t.outPath);
                     }
                     catch (Exception e)
                     {
@@ -417,9 +417,9 @@ public class DecompressManager : MonoBehaviour
 
     static void decompressThread()
     {
-        FileStream fs0 = null;
+        FileStream input = null;
         ZipFile zipFile = null;
-        FileStream fs1 = null;
+        FileStream zipStream = null;
         // One lock on the component guards queue access and file opening across all workers, since
         // the ring buffers are shared between threads.
         // Only Android reads the bundles out of the package file; elsewhere dataPath is a folder.
@@ -427,9 +427,9 @@ public class DecompressManager : MonoBehaviour
         lock (_instance)
         {
 
-            fs0 = new System.IO.FileStream(applicationDataPath, System.IO.FileMode.Open, FileAccess.Read, FileShare.Read);
-            fs1 = new FileStream(applicationDataPath, System.IO.FileMode.Open, FileAccess.Read, FileShare.Read);
-            zipFile = new ZipFile(fs1);
+            input = new System.IO.FileStream(applicationDataPath, System.IO.FileMode.Open, FileAccess.Read, FileShare.Read);
+            zipStream = new FileStream(applicationDataPath, System.IO.FileMode.Open, FileAccess.Read, FileShare.Read);
+            zipFile = new ZipFile(zipStream);
         }
         byte[] offBytes = new byte[2];
 
@@ -439,9 +439,9 @@ public class DecompressManager : MonoBehaviour
         {
             if (done)
             {
-                fs0?.Close();
+                input?.Close();
                 zipFile?.Close();
-                fs1?.Close();
+                zipStream?.Close();
                 return;
             }
 
@@ -470,13 +470,13 @@ public class DecompressManager : MonoBehaviour
                 {
                     lock (_instance)
                     {
-                        fs0 = new FileStream(task.inPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                        input = new FileStream(task.inPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                     }
                 }
                 else
                 {
                     // On Android the package is read as a zip, so each bundle is located by its
-                    // entry under "assets/compressed/", and fs0 stays open across tasks; only the
+                    // entry under "assets/compressed/", and input stays open across tasks; only the
                     // position is moved.
                     var e = zipFile.GetEntry("assets/compressed/" + task.file);
                     if (e == null)
@@ -488,12 +488,12 @@ public class DecompressManager : MonoBehaviour
                     // Reads the fixed-size local file header of this zip entry: the name length
                     // and extra-field length sit 26 bytes in, and the entry's data begins after
                     // those two variable fields, which are skipped next.
-                    fs0.Seek(e.Offset + 26, SeekOrigin.Begin);
-                    fs0.Read(offBytes, 0, 2);
+                    input.Seek(e.Offset + 26, SeekOrigin.Begin);
+                    input.Read(offBytes, 0, 2);
                     short length = BitConverter.ToInt16(offBytes, 0);
-                    fs0.Read(offBytes, 0, 2);
+                    input.Read(offBytes, 0, 2);
                     short extra_length = BitConverter.ToInt16(offBytes, 0);
-                    fs0.Seek(length + extra_length, SeekOrigin.Current);
+                    input.Seek(length + extra_length, SeekOrigin.Current);
                 }
                 lock (_instance)
                 {
@@ -510,7 +510,7 @@ public class DecompressManager : MonoBehaviour
                 {
                     lock (_instance)
                     {
-                        var tmp = Directory.CreateDirectory(folder);
+                        Directory.CreateDirectory(folder);
                     }
                 }
                 FileStream fs = null;
@@ -523,10 +523,10 @@ public class DecompressManager : MonoBehaviour
                 // Each compressed file starts with the 5 LZMA property bytes and then an 8-byte
                 // little-endian uncompressed length, so exactly 13 bytes are consumed before
                 // decoding starts.
-                fs0.Read(properties, 0, 5);
+                input.Read(properties, 0, 5);
 
                 byte[] lenBytes = new byte[8];
-                fs0.Read(lenBytes, 0, 8);
+                input.Read(lenBytes, 0, 8);
 
                 long outLength = BitConverter.ToInt64(lenBytes, 0);
 
@@ -534,13 +534,13 @@ public class DecompressManager : MonoBehaviour
 
                 // Output goes to a ".tmp" file; the main thread renames it once the task comes
                 // back, so a file that exists under its final name was fully written.
-                decoder.Code(fs0, fs, fs0.Length, outLength, task.mustDecompressProcess);
+                decoder.Code(input, fs, input.Length, outLength, task.mustDecompressProcess);
 
                 fs.Flush();
                 fs.Close();
                 if (!task.isAndroid)
                 {
-                    fs0.Close();
+                    input.Close();
                 }
 				task.needRename = true;
             }
@@ -564,17 +564,17 @@ public class DecompressManager : MonoBehaviour
         applicationDataPath = Application.dataPath;
         // Uses two fewer threads than cores, kept between 2 and 6; for example 8 cores give 6
         // threads and 2 cores give 2.
-        int tn = SystemInfo.processorCount - 2;
-        if (tn < 2)
+        int threadCount = SystemInfo.processorCount - 2;
+        if (threadCount < 2)
         {
-            tn = 2;
+            threadCount = 2;
         }
-        if (tn > 6)
+        if (threadCount > 6)
         {
-            tn = 6;
+            threadCount = 6;
         }
 
-        for (int i = 0; i < tn; i++)
+        for (int i = 0; i < threadCount; i++)
         {
             new Thread(decompressThread).Start();
         }
@@ -600,7 +600,7 @@ public class DecompressManager : MonoBehaviour
             fs.WriteByte(1);
             fs.Close();
             done = true;
-            Debug.LogError("don!!!!!!!!!!!!!!time = " + (Time.time - t1));
+            Debug.LogError("don!!!!!!!!!!!!!!time = " + (Time.time - startTime));
             GC.Collect();
         }
     }

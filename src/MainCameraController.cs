@@ -293,8 +293,8 @@ public class MainCameraController : MonoBehaviour
                 // equals minHeight. Example: focus y 2, rig y -1, minHeight 0.5 gives
                 // (2-0.5)/(2-(-1)) = 0.5, halfway along. If the rig is level with the focus the
                 // divisor is zero.
-                float dot = (_focusTransform.position.y - minHeight) / (_focusTransform.position.y - transform.position.y);
-                _mainCamera.transform.position = Vector3.Lerp(_focusTransform.position, transform.position, dot);
+                float ratio = (_focusTransform.position.y - minHeight) / (_focusTransform.position.y - transform.position.y);
+                _mainCamera.transform.position = Vector3.Lerp(_focusTransform.position, transform.position, ratio);
                 _needAdjustCameraPos = true;
             }
             else if (_needAdjustCameraPos == true)

@@ -34,9 +34,9 @@ public class NewJoyStickController : MonoBehaviour,IBeginDragHandler,IDragHandle
 		}
 		Debug.LogError ("x="+dirObject.transform.lossyScale.x+",y="+eventData.position.y);
 		dirObject.transform.position = eventData.position;
-		Vector3 vec3;
-		RectTransformUtility.ScreenPointToWorldPointInRectangle (dirTransform,eventData.position,eventData.pressEventCamera,out vec3);
-		dirObject.transform.position = vec3;
+		Vector3 worldPos;
+		RectTransformUtility.ScreenPointToWorldPointInRectangle (dirTransform,eventData.position,eventData.pressEventCamera,out worldPos);
+		dirObject.transform.position = worldPos;
 		// Heading comes from the change since the previous drag event, not from the stick centre.
 		// lastPoint starts at (0,0) and is never reset on drag end, so the first delta of each
 		// drag points from the old finger spot (or the screen origin).

@@ -156,10 +156,10 @@ public class SoldaRenOper : MonoBehaviour
 
 		WWWForm form = new WWWForm();
 		sb.Length = 0;
-		for (int key = 0; key < funnelPostDatas.Count; key++)
+		for (int i = 0; i < funnelPostDatas.Count; i++)
 		{
-			string keyStr = keyToSort[key];
-			object valueObj = funnelPostDatas[keyToSort[key]];
+			string keyStr = keyToSort[i];
+			object valueObj = funnelPostDatas[keyToSort[i]];
 			sb.Append(keyStr);
 			sb.Append("=");
 			sb.Append(valueObj);

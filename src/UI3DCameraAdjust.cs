@@ -29,7 +29,7 @@ public class UI3DCameraAdjust : MonoBehaviour
 
         float fRad = Mathf.Deg2Rad * uiCamera.fieldOfView / 2;
         float fTan = Mathf.Tan(fRad);
-        float m_length = rectTrans.rect.height / 2 / fTan;
-        uiCamera.transform.localPosition = new Vector3(0, 0, -m_length);
+        float distance = rectTrans.rect.height / 2 / fTan;
+        uiCamera.transform.localPosition = new Vector3(0, 0, -distance);
     }
 }

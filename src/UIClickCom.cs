@@ -13,28 +13,28 @@ public class UIClickCom : UIBehaviour, IPointerClickHandler
     public LuaFunction onStartCallBack
 	{
 		get{
-			if(m2_OnStartCallBack == null){
-                m2_OnStartCallBack = GetLuaFunction(_startCallBackFuncStr);
+			if(m_OnStartCallBack == null){
+                m_OnStartCallBack = GetLuaFunction(_startCallBackFuncStr);
 
             }
-            return m2_OnStartCallBack;
+            return m_OnStartCallBack;
 		}
 		set{
             // Set ignores value and reloads from the stored path.
-            m2_OnStartCallBack = GetLuaFunction(_startCallBackFuncStr);
+            m_OnStartCallBack = GetLuaFunction(_startCallBackFuncStr);
         }
 	}
 
     public LuaFunction onClickCallBack
 	{
 		get{
-			if(m2_OnClickCallBack == null){
-                m2_OnClickCallBack = GetLuaFunction(_onClickFuncStr);
+			if(m_OnClickCallBack == null){
+                m_OnClickCallBack = GetLuaFunction(_onClickFuncStr);
             }
-            return m2_OnClickCallBack;
+            return m_OnClickCallBack;
 		}
 		set{
-			m2_OnClickCallBack = GetLuaFunction(_onClickFuncStr);
+			m_OnClickCallBack = GetLuaFunction(_onClickFuncStr);
 		}
 	}
 
@@ -145,8 +145,8 @@ public class UIClickCom : UIBehaviour, IPointerClickHandler
     //回调方法添加判断,因为Inspector面板下的字符不敢修改,LuaFunction存在缓存行为!!!!
 
     #region 重置方法
-    private LuaFunction m2_OnStartCallBack;
-    private LuaFunction m2_OnClickCallBack;
+    private LuaFunction m_OnStartCallBack;
+    private LuaFunction m_OnClickCallBack;
     private LuaFunction m_OnVisibleChangeCallBack;
     private LuaFunction m_OnDestroyCall;
 

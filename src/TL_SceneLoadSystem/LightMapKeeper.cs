@@ -28,10 +28,10 @@ namespace TL_SceneLoadSystem
                 {
                     // For scenes loaded from bundles, swaps in the shader of the same name found
                     // at runtime, if one exists.
-                    var ss = Shader.Find(m.sharedMaterial.shader.name);
-                    if (ss != null)
+                    var shader = Shader.Find(m.sharedMaterial.shader.name);
+                    if (shader != null)
                     {
-                        m.sharedMaterial.shader = ss;
+                        m.sharedMaterial.shader = shader;
                     }
                 }
 

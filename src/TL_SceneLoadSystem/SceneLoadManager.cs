@@ -47,7 +47,7 @@ namespace TL_SceneLoadSystem
 
         List<ClusterRuntime> clustersLoaded = new List<ClusterRuntime>();
 
-        ResourceRequest rr;
+        ResourceRequest request;
 
         int curXIndex = -1;
         int curYIndex = -1;
@@ -229,15 +229,15 @@ namespace TL_SceneLoadSystem
                 else
                 {
                     string path = cluster.BeginLoadOne();
-                    rr = Resources.LoadAsync<GameObject>(
+                    request = Resources.LoadAsync<GameObject>(
                         path);
                     // One prefab piece per iteration, so a camera move can switch clusters between
                     // pieces.
-                    yield return rr;
+                    yield return request;
 
-                    if (rr.isDone)
+                    if (request.isDone)
                     {
-                        cluster.OnLoadComplete(rr.asset, parent);
+                        cluster.OnLoadComplete(request.asset, parent);
                     }
                     else
                     {
@@ -266,7 +266,7 @@ namespace TL_SceneLoadSystem
                 CurrClusterLoadStep = 0;
             }
                 
-            rr = null;
+            request = null;
         }
 
         /// <summary>

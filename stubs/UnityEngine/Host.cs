@@ -239,7 +239,7 @@ namespace UnityEngine
                 else if (c is Behaviour b && b.enabled)
                 {
                     Disable(b);
-                    if (b is MonoBehaviour m2) StopAllCoroutines(m2);
+                    if (b is MonoBehaviour mb) StopAllCoroutines(mb);
                 }
             }
         }
