@@ -67,22 +67,20 @@ public class DebugManager : View
 	{
 		float seconds = Time.realtimeSinceStartup;
 		// Hours wrap at 24, so 90061 seconds shows as [01:01:01].
-		string timeStr = string.Format("[{0:00}:{1:00}:{2:00}]", (int)(seconds / 3600) % 24, (int)(seconds / 60) % 60, (int)seconds % 60);
-		return timeStr;
+		return string.Format("[{0:00}:{1:00}:{2:00}]", (int)(seconds / 3600) % 24, (int)(seconds / 60) % 60, (int)seconds % 60);
 	}
 
 	private Rect[] GetCheckAreas()
 	{
 		Vector2 screenSize = new Vector2(Screen.width, Screen.height);
 		// Quarter-size rectangles at the four screen corners; for 1080x1920 each is 270x480.
-		Rect[] rects = new Rect[]
+		return new Rect[]
 		{
 			   new Rect(Vector2.zero,									    screenSize/4),
 			   new Rect(new Vector2(screenSize.x*3/4, 0),				    screenSize/4),
 			   new Rect(new Vector2(0, screenSize.y*3/4),                   screenSize/4),
 			   new Rect(new Vector2(screenSize.x * 3 / 4, screenSize.y * 3 / 4), screenSize/4)
 		};
-		return rects;
 	}
 
 	void Start()
@@ -347,7 +345,7 @@ public class DebugManager : View
 		if (nowTime > lastInterval + updataInternal)
 		{
 			// Average frame rate over the last interval: 12 frames in 0.2 s is 60 FPS.
-			fps = (float)frames / (nowTime - lastInterval);
+			fps = frames / (nowTime - lastInterval);
 			frames = 0;
 			lastInterval = nowTime;
 

@@ -320,7 +320,7 @@ public class UIModelScript : MonoBehaviour
             ReflectionProbe rp = UIModelScript.reflectionProbe;
             if (rp != null)
             {
-                ReflectionProbe reflectionProbeClone = (ReflectionProbe)Instantiate(UIModelScript.reflectionProbe);
+                ReflectionProbe reflectionProbeClone = Instantiate(UIModelScript.reflectionProbe);
 
                 reflectionProbeClone.transform.SetParent(_renderCam.transform, false);
                 reflectionProbeClone.transform.localPosition = Vector3.zero;

@@ -108,7 +108,7 @@ namespace UnityEngine
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             if (original is Component c)
             {
-                GameObject go = (GameObject)Instantiate(c.gameObject);
+                GameObject go = Instantiate(c.gameObject);
                 return go.GetComponent(c.GetType());
             }
             if (original is GameObject g) return g.Clone();

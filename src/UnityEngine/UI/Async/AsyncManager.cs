@@ -283,10 +283,9 @@ namespace UnityEngine.UI.Async
 
             if (RefState)
             {
-                DependentResource resource = null;
                 // A null placeholder marks the load as started, so another 0 to 1 change before
                 // the callback does not start a second load.
-                _LoadedDependentDic.Add(asObject.assetBundleName, resource);
+                _LoadedDependentDic.Add(asObject.assetBundleName, null);
                 // Downloaded sprites carry this AssetName and use their URL as the bundle name.
                 if (asObject.AssetName == "_DownloadSprite")//custom sprite
                 {
@@ -353,9 +352,8 @@ namespace UnityEngine.UI.Async
             dependent = _LoadedDependentDic[assetBundleName];
             if (dependent == null)
             {
-                GameObject depend = (GameObject)bundle;
-                depend.transform.SetParent(UIAsyncManagerRoot, false);
-                dependent = depend.GetComponent<DependentResource>();
+                bundle.transform.SetParent(UIAsyncManagerRoot, false);
+                dependent = bundle.GetComponent<DependentResource>();
                 _LoadedDependentDic[assetBundleName] = dependent;
             }
 
