@@ -1,5 +1,5 @@
 /// <summary>
-/// A type the scripts can name; the first commit gives it no values.
+/// A type the scripts can name; it has no values.
 /// </summary>
 public enum eGUIMove
 {

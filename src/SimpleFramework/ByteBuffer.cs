@@ -1,6 +1,6 @@
 namespace SimpleFramework {
     /// <summary>
-    /// A type the scripts can name; the first commit gives it no members of its own.
+    /// A type the scripts can name; it has no members of its own.
     /// </summary>
     public class ByteBuffer {
     }
