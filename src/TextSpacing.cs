@@ -35,11 +35,7 @@ public class TextSpacing : BaseMeshEffect {
             return;
         }
 
-        // The pooled list holds the triangle stream; bounds and edits go straight through vh.
-        var vertexes = UnityEngine.UI.UIListPool<UIVertex>.Get();
         var texts = _text.text.Split('\n');
-
-        vh.GetUIVertexStream(vertexes);
 
         UIVertex vertex = new UIVertex();
 
