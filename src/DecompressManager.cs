@@ -213,6 +213,8 @@ public class DecompressManager : MonoBehaviour
         yield return www;
         if (www.error != null)
         {
+            Util.LogError(www.error);
+            Application.Quit();
             yield break;
         }
         MemoryStream ms = new MemoryStream(www.bytes);
@@ -257,6 +259,8 @@ public class DecompressManager : MonoBehaviour
         }
 
         StartThread();
+        // An empty list is complete at once, as no task will come back to count it.
+        OnCompressed(null);
 
         while (true)
         {
@@ -287,6 +291,7 @@ public class DecompressManager : MonoBehaviour
                         Util.LogError(e.ToString());
                         Util.GetAndroidActivity().Call("ShowSystemDialog", "need more space", "空间不足，请清理设备空间后重新打开游戏");
                         Application.Quit();
+                        yield break;
                     }
                 }
                 OnCompressed(t.file);
@@ -501,6 +506,10 @@ public class DecompressManager : MonoBehaviour
                     // handed back without decoding and still counts toward completion.
                     if (File.Exists(task.outPath))
                     {
+                        if (!task.isAndroid)
+                        {
+                            input.Close();
+                        }
                         taskListForRelease.Enqueue(task);
                         continue;
                     }

@@ -118,4 +118,25 @@ public class DecompressTests : EngineTest
         Assert.Contains("com.unity3d.player.UnityPlayer.currentActivity.ShowSystemDialog", AndroidJavaObject.Calls);
         Assert.False(File.Exists(Out("decompressed.record")));
     }
+
+    [Fact]
+    public void AnUnreadableListOrAFailedRenameQuitsWithoutARecordAndAnEmptyListIsDone()
+    {
+        Launch();
+        Assert.True(Application.isQuitRequested);
+        Assert.Contains(Logs, l => l.StartsWith("Error: ") && l.Contains("absinfo.dat"));
+
+        Host.Reset();
+        Package("scene1.assetbundle");
+        Directory.CreateDirectory(Path.Combine(Out("scene1.assetbundle"), "in the way"));
+        Launch();
+        Assert.True(Application.isQuitRequested);
+        Assert.False(File.Exists(Out("decompressed.record")));
+
+        Host.Reset();
+        Package();
+        Launch();
+        Assert.True(DecompressManager.IsDone());
+        Assert.True(File.Exists(Out("decompressed.record")));
+    }
 }

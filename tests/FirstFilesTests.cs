@@ -121,6 +121,8 @@ public class FirstFilesTests : EngineTest
         Assert.True(k1.Equals(k2));
         Assert.True(k1 != k3);
         Assert.False(k1.Equals("ui"));
+        Assert.False(k1 == null);
+        Assert.True(null != k1);
     }
 
     class Waiter : MonoBehaviour

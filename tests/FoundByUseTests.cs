@@ -9,9 +9,10 @@ using Xunit;
 /// <summary>Jobs that went wrong on use: effect nodes, the URL sprite cache, the console and the message box.</summary>
 public class FoundByUseTests : DataFolderTest
 {
-    static void Boot()
+    void Boot()
     {
         Application.dataPath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "data");
+        Write("persistent/decompressed.record", "1"); // unpacked at an earlier launch
         new GameObject("GameManager").AddComponent<GameManager>();
     }
 

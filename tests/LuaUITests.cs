@@ -292,6 +292,8 @@ public class LuaUITests : EngineTest
     public void DebugConsoleOfTheStartOpensOnItsGestureRunsATypedLuaLineAndKeepsLogAndExceptions()
     {
         Application.dataPath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "data");
+        Application.persistentDataPath = System.IO.Directory.CreateTempSubdirectory().FullName;
+        System.IO.File.WriteAllText(System.IO.Path.Combine(Application.persistentDataPath, "decompressed.record"), "1"); // unpacked at an earlier launch
         new GameObject("GameManager").AddComponent<SimpleFramework.Manager.GameManager>();
         DebugManager dm = DebugManager.Instance();
         GameObject panel = dm.debugPanel.gameObject;

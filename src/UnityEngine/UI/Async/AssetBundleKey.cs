@@ -25,11 +25,13 @@ namespace UnityEngine.UI.Async
         }
 
         /// <summary>
-        /// Two keys are equal when bundle and asset names match; DelateFrameCount is ignored. Null
-        /// operands throw.
+        /// Two keys are equal when bundle and asset names match; DelateFrameCount is ignored. A null
+        /// key equals only null.
         /// </summary>
         public static bool operator ==(AssetBundleKey k1, AssetBundleKey k2)
         {
+            if (ReferenceEquals(k1, null) || ReferenceEquals(k2, null))
+                return ReferenceEquals(k1, k2);
             if (k1.AssetBundleName == k2.AssetBundleName && k1.AssetName == k2.AssetName)
                 return true;
             else
@@ -38,6 +40,8 @@ namespace UnityEngine.UI.Async
 
         public static bool operator !=(AssetBundleKey k1, AssetBundleKey k2)
         {
+            if (ReferenceEquals(k1, null) || ReferenceEquals(k2, null))
+                return !ReferenceEquals(k1, k2);
             if (k1.AssetBundleName != k2.AssetBundleName || k1.AssetName != k2.AssetName)
                 return true;
             else
